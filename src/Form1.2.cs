@@ -11,7 +11,7 @@ namespace LARA_Configurator
 
 		public Form1()
 		{
-			TCPComm = new Communication();
+			TCPComm = new Communication(this);
 			komunikace = new Komunikace();
 			jazyky = new language();
 			FwBuffer = new byte[1000000];
@@ -378,7 +378,7 @@ namespace LARA_Configurator
                     {
                     Nastaveni.SNTP_IP[i] = sdata[118 + i];
                     }
-                    Nastaveni.UTC = (byte)(sdata[122]);
+                    Nastaveni.UTC = (sbyte)(sdata[122]);
                     for (i = 0; i < 4; i++)
                     {
                     Nastaveni.HELIOS_IP[i] = sdata[123 + i];

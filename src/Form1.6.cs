@@ -577,8 +577,8 @@ namespace LARA_Configurator
             byte[] pom = new byte[2];
             pom[0] = 0xFF;
             pom[0] = 0xFF;
-            // A two-byte datagram is sent to port 61695 as a broadcast.
-            client_ref.Send(pom, pom.Length, new IPEndPoint(IPAddress.Broadcast, 61695));
+            // A two-byte datagram is sent to port 61695 at the search address.
+            client_ref.Send(pom, pom.Length, new IPEndPoint(IPAddress.Parse(Properties.Settings.Default.SearchAddress), 61695));
             try
             {
                 client.BeginReceive(new AsyncCallback(recv), null);
@@ -589,7 +589,7 @@ namespace LARA_Configurator
             }
         }
         /// <summary>
-        /// This builds an 11-byte test packet and broadcasts it on port 61695.
+        /// This builds an 11-byte test packet and sends it to the search address on port 61695.
         /// </summary>
         public void SendBroadcastTestPacket()
         {
@@ -612,7 +612,7 @@ namespace LARA_Configurator
             // Only the first nine bytes are passed to CODE. Bytes 9 and 10 are left as they are.
             CODE(sbPacket, sbPacket.Length - 2);
 
-            client_ref.Send(sbPacket, sbPacket.Length, new IPEndPoint(IPAddress.Broadcast, 61695));
+            client_ref.Send(sbPacket, sbPacket.Length, new IPEndPoint(IPAddress.Parse(Properties.Settings.Default.SearchAddress), 61695));
         }
         public void EraseMemory()
         {
@@ -915,9 +915,9 @@ namespace LARA_Configurator
         {
             // Any index other than 0 or 1 falls back to Czech.
             if (LanguageBox.SelectedIndex == 0)
-                jazyky.ActualLanguage = (byte)jazyky.LANG.CZECH;
-            else if (LanguageBox.SelectedIndex == 1)
                 jazyky.ActualLanguage = (byte)jazyky.LANG.ENGLISH;
+            else if (LanguageBox.SelectedIndex == 1)
+                jazyky.ActualLanguage = (byte)jazyky.LANG.CZECH;
             else
                 jazyky.ActualLanguage = (byte)jazyky.LANG.CZECH;
             SetLanguage();

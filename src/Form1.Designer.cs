@@ -461,7 +461,7 @@ namespace LARA_Configurator
             "UTC + 09:00",
             "UTC + 09:30",
             "UTC + 10:00",
-            "UTC - 10:30",
+            "UTC + 10:30",
             "UTC + 11:00",
             "UTC + 11:30",
             "UTC + 12:00",

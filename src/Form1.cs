@@ -15,7 +15,6 @@ namespace LARA_Configurator
         public int verzeA;
         public int verzeB;
         public int verzeC;
-        Form4 form4ref;
         private uint FWver;
         private ushort HWver;
         private const int MAX_SETTINGS_STRING = 16;   
@@ -39,62 +38,16 @@ namespace LARA_Configurator
         private byte[] XOR_mask;
         private int BroadcastTimeout;
         private ushort LARA_ONLINE;
-        private struct AktualizaceFW_Str
-        {
-            public byte Adresa_0;
-            public byte Adresa_1;
-            public byte Adresa_2;
-            public byte Adresa_3;
-            public int Velikost;
-            public int POCET_BLOKU;
-            public int Last_Block;            
-            public int timeouts;
-            public int error;
-        }
         private AktualizaceFW_Str AKTUALIZACE;
 
         private uint ADRESA;
-        private struct Intercom_Str
-        {
-            public byte Zone;
-            public ushort Timeout;
-            public byte Video;
-            public byte Hang;
-            public byte Broadcast;
-            public byte Announcment;                     
-            public byte Licence;
-            public byte Screen_On;
-            public byte SwitchActive;
-            public byte SwitchInput;
-        }
         private Intercom_Str INTERCOM;    
 
         private ushort HelpStatus;
         private ushort HelpLogin;
-        private struct Stations_Str
-        {
-            public byte Count;
-            public byte[,] IP;
-            public char[,] StatName;
-            public char[,] FileName;
-            public ushort[] Port;
-        }
         private Stations_Str STATIONS;
         private byte MyID1;
         
-        public struct BroadCastTest_Str
-        {
-            public string IP;
-            public string Mask;
-            public string Gateway;
-            public string DNS;
-            public string Name;
-            public byte ID1;
-            public byte HWV_A;
-            public byte HWV_B;
-            public int FW_VERZE;
-            public DateTime TIME;
-        }
 
         public BroadCastTest_Str[] LaraDevices;
 

@@ -9,7 +9,7 @@ namespace LARA_Configurator
     internal class Komunikace
     {
         //jakýkoli port
-        private const int SAMPLEUDPPORT = 61695;
+        protected const int SAMPLEUDPPORT = 61695;
 
         public class OPENTHERMSTRUCT
         {

@@ -21,6 +21,17 @@ namespace LARA_Configurator
         /// </summary>
         public byte ActualLanguage;
 
+        /// <summary>
+        /// The index of each language in the texts, reached through an instance as jazyky.LANG.
+        /// </summary>
+        public class Languages
+        {
+            public byte ENGLISH = 0;
+            public byte CZECH = 1;
+        }
+
+        public Languages LANG = new Languages();
+
         public string[] ADMIN_LOGIN = new string[2] { "Administrator login:", "Přihlášení administrátora:" };
         /// <summary>
         /// Texts that read the same in both languages still have two entries, so index 1 finds a

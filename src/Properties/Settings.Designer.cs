@@ -12,5 +12,17 @@ namespace LARA_Configurator.Properties {
                 return defaultInstance;
             }
         }
+        
+        /// <summary>
+        ///   Where the device search sends its datagrams: the broadcast address on a LAN.
+        /// </summary>
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("255.255.255.255")]
+        public string SearchAddress {
+            get {
+                return ((string)(this["SearchAddress"]));
+            }
+        }
     }
 }

@@ -293,7 +293,7 @@ namespace DeviceStandIn
                 IPEndPoint sender = new IPEndPoint(IPAddress.Any, 0);
                 byte[] d;
                 try { d = udp.Receive(ref sender); }
-                catch (SocketException) { continue; }
+                catch (SocketException) { return; }
                 catch (ObjectDisposedException) { return; }
                 byte[] reply = null;
                 lock (sync)

@@ -1,0 +1,83 @@
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace LARA_Configurator.Tests
+{
+    public class StationListTests : FormTest
+    {
+        private void AddStation(string name, string ip)
+        {
+            Click("TL1_Click");
+            Get<TextBox>("StationNameBox").Text = name;
+            Get<TextBox>("StationUrlBox").Text = ip;
+            Get<TextBox>("StationPortBox").Text = "8000";
+            Get<TextBox>("StationFileBox").Text = "live";
+            Click("TL1_Click");
+        }
+
+        [Fact]
+        public void AddEditMoveAndDeleteStations()
+        {
+            AddStation("Alpha", "192.0.2.1");
+            AddStation("Beta", "192.0.2.2");
+            Assert.Equal(new[] { "Alpha", "Beta" }, StationNames());
+
+            ListBox list = Get<ListBox>("StationList");
+            list.SelectedIndex = 0;
+            Click("TL2_Click");
+            Get<TextBox>("StationNameBox").Text = "Gamma";
+            Click("TL1_Click");
+            Assert.Equal(new[] { "Gamma", "Beta" }, StationNames());
+
+            Click("DOWN_Click");
+            Assert.Equal(new[] { "Beta", "Gamma" }, StationNames());
+            Assert.Equal(1, list.SelectedIndex);
+
+            Click("TL3_Click");
+            Assert.Equal(new[] { "Beta" }, StationNames());
+            Assert.Equal("Number of stations: 1 z 40", Get<Label>("StationsCountLabel").Text);
+        }
+
+        [Fact]
+        public void AStationWithAnInvalidAddressIsNotAdded()
+        {
+            AddStation("Alpha", "300.1.1.1");
+
+            Assert.Contains("Invalid IP address format!", messages);
+            Assert.Empty(StationNames());
+            Assert.Equal("Save", Get<Button>("TL1").Text);
+        }
+
+        [Fact]
+        public void ExportThenImportGivesBackTheList()
+        {
+            string file = Path.GetTempFileName();
+            Click("Nacist_button_Click");
+            Call("ExportStationList", file);
+            Assert.Equal("1;Radio One;192.0.2.10;8000;stream;", File.ReadAllLines(file)[0]);
+            Get<ListBox>("StationList").SelectedIndex = 0;
+            Click("TL3_Click");
+
+            Assert.Equal(3, Call("ImportStationList", file));
+            Assert.Equal(new[] { "Radio One", "Jazz", "Classic" }, StationNames());
+            File.Delete(file);
+        }
+
+        [Fact]
+        public void ImportRejectsABadFileWholeAndKeepsTheList()
+        {
+            string file = Path.GetTempFileName();
+            AddStation("Alpha", "192.0.2.1");
+
+            File.WriteAllText(file, "1;Beta;192.0.2.2;80;live;\r\n2;Gamma;192.0.2;80;live;\r\n");
+            Assert.Equal(0, Call("ImportStationList", file));
+            File.WriteAllLines(file, Enumerable.Range(1, 41).Select(i => i + ";S" + i + ";192.0.2.2;80;;"));
+            Assert.Equal(0, Call("ImportStationList", file));
+
+            Assert.Equal(new[] { "Alpha" }, StationNames());
+            File.Delete(file);
+        }
+    }
+}

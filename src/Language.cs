@@ -148,7 +148,7 @@ namespace LARA_Configurator
         /// Each entry is in "description|pattern" form, with the description before the bar and the
         /// file pattern after it.
         /// </summary>
-        public string[] LARA_FW_UPDATE = new string[2] { "LARA FW update file (* .lfw) | * .lfw", "soubor aktualizace LARA FW (*.lfw)|*.lfw" };
+        public string[] LARA_FW_UPDATE = new string[2] { "LARA FW update file (*.lfw)|*.lfw", "soubor aktualizace LARA FW (*.lfw)|*.lfw" };
         public string[] SELECT_FILE = new string[2] { "Select the file to update FW LARA", "Vyberte soubor s aktualizací FW LARA" };
         public string[] THIS_IS_NOT = new string[2] { "Information: This is not an update file!", "Informace: Nejedná se o soubor s aktualizací!" };
         public string[] ALL_DONE= new string[2] { "All done!", "Vše hotovo!" };

@@ -565,7 +565,7 @@ namespace LARA_Configurator
             }
             else
             {
-                valid = IPAddress.TryParse(addr, out ipAddress);
+                valid = addr.Split('.').Length == 4 && IPAddress.TryParse(addr, out ipAddress);
             }
             return valid;
         }

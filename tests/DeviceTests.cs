@@ -75,6 +75,18 @@ namespace LARA_Configurator.Tests
         }
 
         [Fact]
+        public void AThreePartAddressIsRefusedOnSaveAndNothingIsSaved()
+        {
+            Click("Nacist_button_Click");
+            Get<TextBox>("UserIP02").Text = "1.2.3";
+            Click("Ulozit_button_Click");
+
+            Assert.Contains("Invalid IP address format!", messages);
+            Assert.DoesNotContain("saved", deviceLog.ToString());
+            Assert.False(form.IsDisposed);
+        }
+
+        [Fact]
         public void WrongPasswordEndsInLoginUnsuccessful()
         {
             Get<TextBox>("password_box").Text = "wrong";

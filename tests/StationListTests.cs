@@ -50,6 +50,42 @@ namespace LARA_Configurator.Tests
             Assert.Equal("Save", Get<Button>("TL1").Text);
         }
 
+        // Types the address into the "Automatically fill" box, presses its OK button and returns
+        // what the station's IP, port and file boxes then hold.
+        private string[] AutoFill(string url)
+        {
+            if (!Get<CheckBox>("autocheck").Checked)
+            {
+                Click("TL1_Click");
+                Get<CheckBox>("autocheck").Checked = true;
+            }
+            Get<TextBox>("autoURLbox").Text = url;
+            Click("URLcheck_Click");
+            return new[] { "StationUrlBox", "StationPortBox", "StationFileBox" }.Select(box => Get<TextBox>(box).Text).ToArray();
+        }
+
+        [Fact]
+        public void AutoFillTurnsAStreamAddressIntoAStation()
+        {
+            Assert.Equal(new[] { "127.0.0.1", "8000", "radio/live" }, AutoFill("http://127.0.0.1:8000/radio/live"));
+            Get<TextBox>("StationNameBox").Text = "Live";
+            Click("TL1_Click");
+
+            Assert.Equal(new[] { "Live" }, StationNames());
+        }
+
+        [Fact]
+        public void AutoFillReadsAnM3uPlaylistAndRefusesAPortAbove65535()
+        {
+            string playlist = Path.Combine(Path.GetTempPath(), "autofill.m3u");
+            File.WriteAllText(playlist, "#EXTM3U\r\n#EXTINF:-1,Jazz\r\nhttp://127.0.0.1:8001/jazz\r\n");
+            Assert.Equal(new[] { "127.0.0.1", "8001", "jazz" }, AutoFill(new System.Uri(playlist).AbsoluteUri));
+            File.Delete(playlist);
+
+            Assert.Equal(new[] { "", "", "" }, AutoFill("http://127.0.0.1:70000/live"));
+            Assert.Contains("The address was not recognized ...", messages);
+        }
+
         [Fact]
         public void ExportThenImportGivesBackTheList()
         {

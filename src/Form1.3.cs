@@ -718,6 +718,7 @@ namespace LARA_Configurator
                             ELAN_Socket.Close();
                         }
                         catch { }
+                        return 1;
                     }
 
 
@@ -732,6 +733,7 @@ namespace LARA_Configurator
                         ELAN_Socket.Close();
                     }
                     catch { }
+                    return 1;
                 }
 
 

@@ -153,6 +153,7 @@ namespace LARA_Configurator
                         ELAN_Disconnected();
                         try { sck.Shutdown(SocketShutdown.Both); sck.Close(); }
                         catch { }
+                        return 1;
                     }
                 }
                 else
@@ -161,6 +162,7 @@ namespace LARA_Configurator
                     ELAN_Disconnected();
                     try { sck.Shutdown(SocketShutdown.Both); sck.Close(); }
                     catch { }
+                    return 1;
                 }
             }
             catch
@@ -169,6 +171,7 @@ namespace LARA_Configurator
                 ELAN_Disconnected();
                 try { sck.Shutdown(SocketShutdown.Both); sck.Close(); }
                 catch { }
+                return 1;
             }
 
             try { sck.Shutdown(SocketShutdown.Both); sck.Close(); }

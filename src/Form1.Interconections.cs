@@ -262,7 +262,7 @@ namespace LARA_Configurator
 									}
 								}
 
-								if (odpoved == 0 && odpoved2 == 0 && odpoved4 == 0 && odpoved5 == 0)
+								if (odpoved == 0 && odpoved2 == 0 && odpoved3 == 0 && odpoved4 == 0)
 								{
 									StationsLoad2Box(-1);
 									TL1.Enabled = true;

@@ -455,6 +455,11 @@ namespace LARA_Configurator
                     MessageBox.Show(jazyky.ERROR_WHEN[(int)jazyky.ActualLanguage], jazyky.ERROR [(int)jazyky.ActualLanguage], MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
+            else
+            {
+                STATIONS.Count--;
+                MessageBox.Show(jazyky.STATION_LIST_IS_FULL[(int)jazyky.ActualLanguage], jazyky.WARNING[(int)jazyky.ActualLanguage], MessageBoxButtons.OK, MessageBoxIcon.Information);
+            }
         }
 
         private void StationsLoad2Box(int index)

@@ -42,6 +42,9 @@ namespace DeviceStandIn
         private byte stationCount;
         private readonly byte[] users = new byte[8 * USER_LEN];
         private byte[] firmware;
+        // A station page (0 or 1) that the device refuses to store, for trying the
+        // configurator's error path; none unless a test sets it.
+        public int RefusedStationPage = -1;
 
         public Device(IPAddress address, string login, string password, byte hardware, TextWriter output)
         {
@@ -253,6 +256,7 @@ namespace DeviceStandIn
                     return reply;
                 case 8:
                     if (!ok) return Reply(9, 1, 11);
+                    if (d[45] == RefusedStationPage) return Reply(9, 2, 11);
                     stationCount = d[46];
                     Array.Copy(d, 47, stations, d[45] * 20 * STATION_LEN, 20 * STATION_LEN);
                     output.WriteLine("Stations saved: page " + d[45] + ", " + stationCount + " stations");

@@ -87,6 +87,19 @@ namespace LARA_Configurator.Tests
         }
 
         [Fact]
+        public void ASaveWhoseSecondStationPageIsRefusedIsReportedAsFailed()
+        {
+            Click("Nacist_button_Click");
+            device.RefusedStationPage = 1;
+            Click("Ulozit_button_Click");
+
+            Assert.Contains("Stations saved: page 0", deviceLog.ToString());
+            Assert.DoesNotContain("Stations saved: page 1", deviceLog.ToString());
+            Assert.Contains("Operation failed…", messages);
+            Assert.DoesNotContain("Successfully saved!", messages);
+        }
+
+        [Fact]
         public void WrongPasswordEndsInLoginUnsuccessful()
         {
             Get<TextBox>("password_box").Text = "wrong";

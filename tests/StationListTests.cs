@@ -102,6 +102,26 @@ namespace LARA_Configurator.Tests
         }
 
         [Fact]
+        public void AStationAddedOnceTheListIsFullIsRefusedAndTheListStillSaves()
+        {
+            string file = Path.GetTempFileName();
+            File.WriteAllLines(file, Enumerable.Range(1, 40).Select(i => i + ";S" + i + ";192.0.2.2;80;live;"));
+            Click("Nacist_button_Click");
+            Click("TL1_Click");
+            Assert.Equal(40, Call("ImportStationList", file));
+            Get<TextBox>("StationNameBox").Text = "Extra";
+            Get<TextBox>("StationUrlBox").Text = "192.0.2.9";
+            Get<TextBox>("StationPortBox").Text = "8000";
+            Click("TL1_Click");
+            Assert.Contains("The station list is full!", messages);
+
+            Click("Ulozit_button_Click");
+            Assert.Contains("Successfully saved!", messages);
+            Assert.Contains("Stations saved: page 1, 40 stations", deviceLog.ToString());
+            File.Delete(file);
+        }
+
+        [Fact]
         public void ImportRejectsABadFileWholeAndKeepsTheList()
         {
             string file = Path.GetTempFileName();

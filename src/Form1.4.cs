@@ -12,14 +12,14 @@ namespace LARA_Configurator
     {
         void Mute_Click(object sender, EventArgs e)
         {
-            VOLUME_DOWN.Enabled = false;
+            Mute.Enabled = false;
             STOP_WARGNING = 1;
             if (CheckConnectParameters() == 0)
             {
                 if (LARA_ONLINE == 1)
                         SendRemoteControllPacket(9, 0);
             }
-            VOLUME_DOWN.Enabled = true;                       
+            Mute.Enabled = true;                       
         }
 
         private Int32 SendSaveStationsPacket(Int32 page)
@@ -532,6 +532,9 @@ namespace LARA_Configurator
                     {
                         MessageBox.Show(FillText(73) + verA.ToString() + "." + verB.ToString() + ".xxx!",FillText(57), MessageBoxButtons.OK, MessageBoxIcon.Error);   
                         ELAN_Disconnected();
+                        try { sck.Shutdown(SocketShutdown.Both); sck.Close(); }
+                        catch { }
+                        STOP_WARGNING = 0;
                         return 1;
                     }
                         Status.Text = FillText(74);
@@ -554,7 +557,7 @@ namespace LARA_Configurator
             catch { }
 
             STOP_WARGNING = 0;
-            return 0;
+            return LARA_ONLINE == 1 ? 0 : 1;
         }
 
         public bool IsValidIP(string addr)

@@ -235,6 +235,7 @@ namespace LARA_Configurator
             //detekce souboru .m3u a jeho převod na adresu streamu
             if (url.EndsWith(".m3u", StringComparison.OrdinalIgnoreCase))
             {
+                StreamReader reader = null;
                 try
                 {
                     WebClient webClient = new WebClient();
@@ -243,7 +244,7 @@ namespace LARA_Configurator
                     else
                         webClient.DownloadFile(url, "temp.m3u");
 
-                    StreamReader reader = new StreamReader("temp.m3u");
+                    reader = new StreamReader("temp.m3u");
                     url = reader.ReadLine();
                     // With an #EXTM3U header, the second line must be #EXTINF and the stream
                     // address is the third line. Without the header, the first line itself is
@@ -256,12 +257,17 @@ namespace LARA_Configurator
                             url = reader.ReadLine();
                         }
                         else
+                        {
+                            reader.Close();
                             nerozpoznano();
+                            return;
+                        }
                     }
                     reader.Close();
                 }
                 catch
                 {
+                    if (reader != null) reader.Close();
                     MessageBox.Show(jazyky.ADDRESS_ERROR[(int)jazyky.ActualLanguage], jazyky.ERROR[(int)jazyky.ActualLanguage]);
                     nerozpoznano();
                     return;
@@ -576,7 +582,7 @@ namespace LARA_Configurator
             client_ref = client;
             byte[] pom = new byte[2];
             pom[0] = 0xFF;
-            pom[0] = 0xFF;
+            pom[1] = 0xFF;
             // A two-byte datagram is sent to port 61695 at the search address.
             client_ref.Send(pom, pom.Length, new IPEndPoint(IPAddress.Parse(Properties.Settings.Default.SearchAddress), 61695));
             try
@@ -882,6 +888,7 @@ namespace LARA_Configurator
 
                 }
                 file.Close();
+                if (i == 0) return 0;
                 import_list.Count = (ushort)i;
                 STATIONS = import_list;
                 // The station boxes are refreshed only after the new list has been assigned.
@@ -890,6 +897,7 @@ namespace LARA_Configurator
             }
             catch
             {
+                file.Close();
                 return 0;
             }
         }

@@ -42,13 +42,14 @@ namespace LARA_Configurator
         /// </summary>
         public int SendUDPPacket(byte[] OUTdata, int datalen, string adresa, int port)
         {
+            UdpClient sender = null;
             try
             {
                 //------------------------------
                 //  Otevreni socketu
                 //------------------------------
 
-                UdpClient sender = new UdpClient(adresa, port);
+                sender = new UdpClient(adresa, port);
                 IPHostEntry gitHubEntry = Dns.GetHostByName(adresa);
                 // Receive overwrites EP with the address that actually answered.
                 IPEndPoint EP = new IPEndPoint(gitHubEntry.AddressList[0], port);
@@ -85,6 +86,7 @@ namespace LARA_Configurator
             }
             catch (Exception)
             {
+                if (sender != null) sender.Close();
                 return (-1);
             }
         }

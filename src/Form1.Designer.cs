@@ -1504,7 +1504,7 @@ namespace LARA_Configurator
             this.label40.Location = new System.Drawing.Point(25, 72);
             this.label40.Name = "label40";
             this.label40.Size = new System.Drawing.Size(71, 13);
-            this.label40.TabIndex = MAX_STATIONS;
+            this.label40.TabIndex = 40;
             this.label40.Text = "Typ zařízení:";
             // 
             // IntercomType03
@@ -1639,7 +1639,7 @@ namespace LARA_Configurator
             this.label43.Location = new System.Drawing.Point(25, 72);
             this.label43.Name = "label43";
             this.label43.Size = new System.Drawing.Size(71, 13);
-            this.label43.TabIndex = MAX_STATIONS;
+            this.label43.TabIndex = 40;
             this.label43.Text = "Typ zařízení:";
             // 
             // IntercomType04
@@ -1774,7 +1774,7 @@ namespace LARA_Configurator
             this.label46.Location = new System.Drawing.Point(25, 72);
             this.label46.Name = "label46";
             this.label46.Size = new System.Drawing.Size(71, 13);
-            this.label46.TabIndex = MAX_STATIONS;
+            this.label46.TabIndex = 40;
             this.label46.Text = "Typ zařízení:";
             // 
             // IntercomType05
@@ -1909,7 +1909,7 @@ namespace LARA_Configurator
             this.label49.Location = new System.Drawing.Point(25, 72);
             this.label49.Name = "label49";
             this.label49.Size = new System.Drawing.Size(71, 13);
-            this.label49.TabIndex = MAX_STATIONS;
+            this.label49.TabIndex = 40;
             this.label49.Text = "Typ zařízení:";
             // 
             // IntercomType06
@@ -2044,7 +2044,7 @@ namespace LARA_Configurator
             this.label52.Location = new System.Drawing.Point(25, 72);
             this.label52.Name = "label52";
             this.label52.Size = new System.Drawing.Size(71, 13);
-            this.label52.TabIndex = MAX_STATIONS;
+            this.label52.TabIndex = 40;
             this.label52.Text = "Typ zařízení:";
             // 
             // IntercomType07
@@ -2180,7 +2180,7 @@ namespace LARA_Configurator
             this.label55.Location = new System.Drawing.Point(25, 72);
             this.label55.Name = "label55";
             this.label55.Size = new System.Drawing.Size(71, 13);
-            this.label55.TabIndex = MAX_STATIONS;
+            this.label55.TabIndex = 40;
             this.label55.Text = "Typ zařízení:";
             // 
             // IntercomType08
@@ -2381,7 +2381,7 @@ namespace LARA_Configurator
             // 
             // soubor_button
             // 
-            this.soubor_button.Location = new System.Drawing.Point(310, MAX_STATIONS);
+            this.soubor_button.Location = new System.Drawing.Point(310, 40);
             this.soubor_button.Name = "soubor_button";
             this.soubor_button.Size = new System.Drawing.Size(103, 20);
             this.soubor_button.TabIndex = 1;
@@ -2391,7 +2391,7 @@ namespace LARA_Configurator
             // 
             // cesta_box
             // 
-            this.cesta_box.Location = new System.Drawing.Point(19, MAX_STATIONS);
+            this.cesta_box.Location = new System.Drawing.Point(19, 40);
             this.cesta_box.Name = "cesta_box";
             this.cesta_box.ReadOnly = true;
             this.cesta_box.Size = new System.Drawing.Size(285, 20);
@@ -2557,7 +2557,7 @@ namespace LARA_Configurator
             this.pictureBox1.ErrorImage = null;
             this.pictureBox1.Image = global::LARA_Configurator.Properties.Resources.questionmark;
             this.pictureBox1.InitialImage = global::LARA_Configurator.Properties.Resources.questionmark;
-            this.pictureBox1.Location = new System.Drawing.Point(483, MAX_STATIONS);
+            this.pictureBox1.Location = new System.Drawing.Point(483, 40);
             this.pictureBox1.Name = "pictureBox1";
             this.pictureBox1.Size = new System.Drawing.Size(56, 51);
             this.pictureBox1.TabIndex = 22;

@@ -34,23 +34,22 @@ namespace LARA_Configurator
                 {
                     byte j1;
 
-                    // Each station record is MAX_STATIONS bytes long. Record i starts at 13 +
-                    // MAX_STATIONS * i, and the name, file name, IP and port fields sit at fixed
-                    // offsets 13, 26, 47 and 51 from the start of the frame.
-                    LenStat = (byte)MAX_STATIONS;// delka stanice
+                    // Each station record is 40 bytes long. Record i starts at 13 + 40 * i, and the
+                    // name, file name, IP and port fields sit at fixed offsets 13, 26, 47 and 51
+                    // from the start of the frame.
+                    LenStat = 40;// delka stanice
 
                     // The status byte at 11 picks the half of the list being loaded. 0 fills slots
-                    // 0 to MAX_LEN_STAT_FILE_NAME-1, and 1 fills the same number of slots shifted
-                    // up by MAX_LEN_STAT_FILE_NAME. The full list therefore takes two replies.
+                    // 0 to 19, and 1 fills the same number of slots shifted up by 20. The full list
+                    // therefore takes two replies.
                     j = (UInt16)sdata[(11)];//status
                     Stations.Count = sdata[(12)];
 
                     if (j == 0)
                     {
-                        // The loop bound is MAX_LEN_STAT_FILE_NAME, used here as the count of
-                        // records in one reply. sdata must hold at least 53 + MAX_STATIONS *
-                        // (count - 1) bytes, otherwise the indexing throws.
-                        for (i = 0; i < MAX_LEN_STAT_FILE_NAME; i++)
+                        // The loop bound 20 is the count of records in one reply. sdata must hold
+                        // at least 53 + 40 * 19 bytes, otherwise the indexing throws.
+                        for (i = 0; i < 20; i++)
                         {
                             for (j1 = 0; j1 < MAX_LEN_STAT_NAME + 1; j1++)
                             {
@@ -76,24 +75,24 @@ namespace LARA_Configurator
 
                     if (j == 1)
                     {
-                        for (i = 0; i < MAX_LEN_STAT_FILE_NAME; i++)
+                        for (i = 0; i < 20; i++)
                         {
                             for (j1 = 0; j1 < MAX_LEN_STAT_NAME + 1; j1++)
                             {
-                                Stations.StatName[i + MAX_LEN_STAT_FILE_NAME, j1] = (char)sdata[13 + j1 + LenStat * i];
+                                Stations.StatName[i + 20, j1] = (char)sdata[13 + j1 + LenStat * i];
                             }
 
                             for (j1 = 0; j1 < MAX_LEN_STAT_FILE_NAME + 1; j1++)
                             {
-                                Stations.FileName[i + MAX_LEN_STAT_FILE_NAME, j1] = (char)sdata[26 + j1 + LenStat * i];
+                                Stations.FileName[i + 20, j1] = (char)sdata[26 + j1 + LenStat * i];
                             }
 
                             for (j1 = 0; j1 < 4; j1++)
                             {
-                                Stations.IP[i + MAX_LEN_STAT_FILE_NAME, j1] = (byte)sdata[47 + j1 + LenStat * i];
+                                Stations.IP[i + 20, j1] = (byte)sdata[47 + j1 + LenStat * i];
                             }
 
-                            Stations.Port[i + MAX_LEN_STAT_FILE_NAME] = (UInt16)((sdata[51 + LenStat * i] << 8) | sdata[52 + LenStat * i]);
+                            Stations.Port[i + 20] = (UInt16)((sdata[51 + LenStat * i] << 8) | sdata[52 + LenStat * i]);
                         }
                     }
 

@@ -66,49 +66,49 @@ namespace LARA_Configurator
             {
                 Sendbuff[i + 28] = (byte)password_box.Text.ToCharArray()[i];
             }
-            UInt16 MaxStat = MAX_STATIONS;
+            UInt16 LenStat = 40;
             Sendbuff[45] = (byte)page;
             Sendbuff[46] = (byte)STATIONS.Count;
             if (page == 0)
             {
                 i = (UInt16)0;
-                for (; i < MAX_LEN_STAT_FILE_NAME; i++)
+                for (; i < 20; i++)
                 {
                     j = 0;
                     for (; j < (MAX_LEN_STAT_NAME + 1); j++)
-                        Sendbuff[47 + j + (MaxStat * i)] = (byte)STATIONS.StatName[i,j];
+                        Sendbuff[47 + j + (LenStat * i)] = (byte)STATIONS.StatName[i,j];
 
                     j = 0;
                     for (; j < (MAX_LEN_STAT_FILE_NAME + 1); j++)
-                        Sendbuff[60 + j + (MaxStat * i)] = (byte)STATIONS.FileName[i,j];
+                        Sendbuff[60 + j + (LenStat * i)] = (byte)STATIONS.FileName[i,j];
 
                     j = 0;
                     for (; j < 4; j++)
-                        Sendbuff[81 + j + (MaxStat * i)] = (byte)STATIONS.IP[i, j];
+                        Sendbuff[81 + j + (LenStat * i)] = (byte)STATIONS.IP[i, j];
 
-                    Sendbuff[85 + 0 + (MaxStat * i)] = (byte)(STATIONS.Port[i] >> 8);
-                    Sendbuff[86 + 0 + (MaxStat * i)] = (byte)(STATIONS.Port[i]);
+                    Sendbuff[85 + 0 + (LenStat * i)] = (byte)(STATIONS.Port[i] >> 8);
+                    Sendbuff[86 + 0 + (LenStat * i)] = (byte)(STATIONS.Port[i]);
                 }
             }
             if (page == 1)
             {
                 i = (UInt16)0;
-                for (; i < MAX_LEN_STAT_FILE_NAME; i++)
+                for (; i < 20; i++)
                 {
                     j = 0;
                     for (; j < (MAX_LEN_STAT_NAME + 1); j++)
-                        Sendbuff[47 + j + (MaxStat * i)] = (byte)STATIONS.StatName[i + MAX_LEN_STAT_FILE_NAME, j];
+                        Sendbuff[47 + j + (LenStat * i)] = (byte)STATIONS.StatName[i + 20, j];
 
                     j = 0;
                     for (; j < (MAX_LEN_STAT_FILE_NAME + 1); j++)
-                        Sendbuff[60 + j + (MaxStat * i)] = (byte)STATIONS.FileName[i + MAX_LEN_STAT_FILE_NAME, j];
+                        Sendbuff[60 + j + (LenStat * i)] = (byte)STATIONS.FileName[i + 20, j];
 
                     j = 0;
                     for (; j < 4; j++)
-                        Sendbuff[81 + j + (MaxStat * i)] = (byte)STATIONS.IP[i + MAX_LEN_STAT_FILE_NAME, j];
+                        Sendbuff[81 + j + (LenStat * i)] = (byte)STATIONS.IP[i + 20, j];
 
-                    Sendbuff[85 + 0 + (MaxStat * i)] = (byte)(STATIONS.Port[i + MAX_LEN_STAT_FILE_NAME] >> 8);
-                    Sendbuff[86 + 0 + (MaxStat * i)] = (byte)(STATIONS.Port[i + MAX_LEN_STAT_FILE_NAME]);
+                    Sendbuff[85 + 0 + (LenStat * i)] = (byte)(STATIONS.Port[i + 20] >> 8);
+                    Sendbuff[86 + 0 + (LenStat * i)] = (byte)(STATIONS.Port[i + 20]);
                 }
             }
             
@@ -313,7 +313,7 @@ namespace LARA_Configurator
             Sendbuff[7] = Convert.ToByte("10000001", 2); //Basic read access
             Sendbuff[8] = (byte)0xC0; //192
             if (page == 0) Sendbuff[9] = 6;
-            if (page == 1) Sendbuff[9] = (byte)MAX_LEN_STAT_NAME;
+            if (page == 1) Sendbuff[9] = 12;
             Sendbuff[10] = length; //DATA
             i = (UInt16)0;
             for (; i < login_box.Text.ToCharArray().Length; i++)

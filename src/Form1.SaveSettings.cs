@@ -100,7 +100,7 @@ namespace LARA_Configurator
 				socket.Send(packet);
 				socket.ReceiveTimeout = 1000;
 
-				bytes = new byte[MAX_LEN_STAT_FILE_NAME];
+				bytes = new byte[20];
 				// A receive timeout throws and lands in the catch below, which reports the device
 				// as disconnected.
 				int socketBytes = socket.Receive(bytes);

@@ -15,42 +15,42 @@ namespace LARA_Configurator
         public byte CheckInputParameters()
         {
 
-            // Each failure switches to tab 3 and selects the row in sssss that matches the field.
+            // Each failure switches to tab 3 and selects the row in Users_tab that matches the field.
             // Index 0 to 7 corresponds to UserIP01 to UserIP08.
-            if (!IsValidIP(UserIP01.Text)) { Nastaveni_tab.SelectedIndex = 3; sssss.SelectedIndex = 0; MessageBox.Show(jazyky.INVALID_IP[jazyky.ActualLanguage], jazyky.ERROR[jazyky.ActualLanguage], MessageBoxButtons.OK, MessageBoxIcon.Hand); UserIP01.BackColor = Color.LightCoral; return 1; }
+            if (!IsValidIP(UserIP01.Text)) { Nastaveni_tab.SelectedIndex = 3; Users_tab.SelectedIndex = 0; MessageBox.Show(jazyky.INVALID_IP[jazyky.ActualLanguage], jazyky.ERROR[jazyky.ActualLanguage], MessageBoxButtons.OK, MessageBoxIcon.Hand); UserIP01.BackColor = Color.LightCoral; return 1; }
             else UserIP01.BackColor = SystemColors.Window;
-            if (!IsValidIP(UserIP02.Text)) { Nastaveni_tab.SelectedIndex = 3; sssss.SelectedIndex = 1; MessageBox.Show(jazyky.INVALID_IP[jazyky.ActualLanguage], jazyky.ERROR[jazyky.ActualLanguage], MessageBoxButtons.OK, MessageBoxIcon.Hand); UserIP02.BackColor = Color.LightCoral; return 1; }
+            if (!IsValidIP(UserIP02.Text)) { Nastaveni_tab.SelectedIndex = 3; Users_tab.SelectedIndex = 1; MessageBox.Show(jazyky.INVALID_IP[jazyky.ActualLanguage], jazyky.ERROR[jazyky.ActualLanguage], MessageBoxButtons.OK, MessageBoxIcon.Hand); UserIP02.BackColor = Color.LightCoral; return 1; }
             else UserIP02.BackColor = SystemColors.Window;
-            if (!IsValidIP(UserIP03.Text)) { Nastaveni_tab.SelectedIndex = 3; sssss.SelectedIndex = 2; MessageBox.Show(jazyky.INVALID_IP[jazyky.ActualLanguage], jazyky.ERROR[jazyky.ActualLanguage], MessageBoxButtons.OK, MessageBoxIcon.Hand); UserIP03.BackColor = Color.LightCoral; return 1; }
+            if (!IsValidIP(UserIP03.Text)) { Nastaveni_tab.SelectedIndex = 3; Users_tab.SelectedIndex = 2; MessageBox.Show(jazyky.INVALID_IP[jazyky.ActualLanguage], jazyky.ERROR[jazyky.ActualLanguage], MessageBoxButtons.OK, MessageBoxIcon.Hand); UserIP03.BackColor = Color.LightCoral; return 1; }
             else UserIP03.BackColor = SystemColors.Window;
-            if (!IsValidIP(UserIP04.Text)) { Nastaveni_tab.SelectedIndex = 3; sssss.SelectedIndex = 3; MessageBox.Show(jazyky.INVALID_IP[jazyky.ActualLanguage], jazyky.ERROR[jazyky.ActualLanguage], MessageBoxButtons.OK, MessageBoxIcon.Hand); UserIP04.BackColor = Color.LightCoral; return 1; }
+            if (!IsValidIP(UserIP04.Text)) { Nastaveni_tab.SelectedIndex = 3; Users_tab.SelectedIndex = 3; MessageBox.Show(jazyky.INVALID_IP[jazyky.ActualLanguage], jazyky.ERROR[jazyky.ActualLanguage], MessageBoxButtons.OK, MessageBoxIcon.Hand); UserIP04.BackColor = Color.LightCoral; return 1; }
             else UserIP04.BackColor = SystemColors.Window;
-            if (!IsValidIP(UserIP05.Text)) { Nastaveni_tab.SelectedIndex = 3; sssss.SelectedIndex = 4; MessageBox.Show(jazyky.INVALID_IP[jazyky.ActualLanguage], jazyky.ERROR[jazyky.ActualLanguage], MessageBoxButtons.OK, MessageBoxIcon.Hand); UserIP05.BackColor = Color.LightCoral; return 1; }
+            if (!IsValidIP(UserIP05.Text)) { Nastaveni_tab.SelectedIndex = 3; Users_tab.SelectedIndex = 4; MessageBox.Show(jazyky.INVALID_IP[jazyky.ActualLanguage], jazyky.ERROR[jazyky.ActualLanguage], MessageBoxButtons.OK, MessageBoxIcon.Hand); UserIP05.BackColor = Color.LightCoral; return 1; }
             else UserIP05.BackColor = SystemColors.Window;
-            if (!IsValidIP(UserIP06.Text)) { Nastaveni_tab.SelectedIndex = 3; sssss.SelectedIndex = 5; MessageBox.Show(jazyky.INVALID_IP[jazyky.ActualLanguage], jazyky.ERROR[jazyky.ActualLanguage], MessageBoxButtons.OK, MessageBoxIcon.Hand); UserIP06.BackColor = Color.LightCoral; return 1; }
+            if (!IsValidIP(UserIP06.Text)) { Nastaveni_tab.SelectedIndex = 3; Users_tab.SelectedIndex = 5; MessageBox.Show(jazyky.INVALID_IP[jazyky.ActualLanguage], jazyky.ERROR[jazyky.ActualLanguage], MessageBoxButtons.OK, MessageBoxIcon.Hand); UserIP06.BackColor = Color.LightCoral; return 1; }
             else UserIP06.BackColor = SystemColors.Window;
-            if (!IsValidIP(UserIP07.Text)) { Nastaveni_tab.SelectedIndex = 3; sssss.SelectedIndex = 6; MessageBox.Show(jazyky.INVALID_IP[jazyky.ActualLanguage], jazyky.ERROR[jazyky.ActualLanguage], MessageBoxButtons.OK, MessageBoxIcon.Hand); UserIP07.BackColor = Color.LightCoral; return 1; }
+            if (!IsValidIP(UserIP07.Text)) { Nastaveni_tab.SelectedIndex = 3; Users_tab.SelectedIndex = 6; MessageBox.Show(jazyky.INVALID_IP[jazyky.ActualLanguage], jazyky.ERROR[jazyky.ActualLanguage], MessageBoxButtons.OK, MessageBoxIcon.Hand); UserIP07.BackColor = Color.LightCoral; return 1; }
             else UserIP07.BackColor = SystemColors.Window;
-            if (!IsValidIP(UserIP08.Text)) { Nastaveni_tab.SelectedIndex = 3; sssss.SelectedIndex = 7; MessageBox.Show(jazyky.INVALID_IP[jazyky.ActualLanguage], jazyky.ERROR[jazyky.ActualLanguage], MessageBoxButtons.OK, MessageBoxIcon.Hand); UserIP08.BackColor = Color.LightCoral; return 1; }
+            if (!IsValidIP(UserIP08.Text)) { Nastaveni_tab.SelectedIndex = 3; Users_tab.SelectedIndex = 7; MessageBox.Show(jazyky.INVALID_IP[jazyky.ActualLanguage], jazyky.ERROR[jazyky.ActualLanguage], MessageBoxButtons.OK, MessageBoxIcon.Hand); UserIP08.BackColor = Color.LightCoral; return 1; }
             else UserIP08.BackColor = SystemColors.Window;
 
             // Text that is empty or only whitespace is rejected. The plain empty-string test is
             // already covered by IsNullOrWhiteSpace.
-            if (UserName01.Text == "" || string.IsNullOrWhiteSpace(UserName01.Text)) { Nastaveni_tab.SelectedIndex = 3; sssss.SelectedIndex = 0; MessageBox.Show(jazyky.NO_NAME[jazyky.ActualLanguage], jazyky.ERROR[jazyky.ActualLanguage], MessageBoxButtons.OK, MessageBoxIcon.Hand); UserName01.BackColor = Color.LightCoral; return 1; }
+            if (UserName01.Text == "" || string.IsNullOrWhiteSpace(UserName01.Text)) { Nastaveni_tab.SelectedIndex = 3; Users_tab.SelectedIndex = 0; MessageBox.Show(jazyky.NO_NAME[jazyky.ActualLanguage], jazyky.ERROR[jazyky.ActualLanguage], MessageBoxButtons.OK, MessageBoxIcon.Hand); UserName01.BackColor = Color.LightCoral; return 1; }
             else UserName01.BackColor = SystemColors.Window;
-            if (UserName02.Text == "" || string.IsNullOrWhiteSpace(UserName02.Text)) { Nastaveni_tab.SelectedIndex = 3; sssss.SelectedIndex = 1; MessageBox.Show(jazyky.NO_NAME[jazyky.ActualLanguage], jazyky.ERROR[jazyky.ActualLanguage], MessageBoxButtons.OK, MessageBoxIcon.Hand); UserName02.BackColor = Color.LightCoral; return 1; }
+            if (UserName02.Text == "" || string.IsNullOrWhiteSpace(UserName02.Text)) { Nastaveni_tab.SelectedIndex = 3; Users_tab.SelectedIndex = 1; MessageBox.Show(jazyky.NO_NAME[jazyky.ActualLanguage], jazyky.ERROR[jazyky.ActualLanguage], MessageBoxButtons.OK, MessageBoxIcon.Hand); UserName02.BackColor = Color.LightCoral; return 1; }
             else UserName02.BackColor = SystemColors.Window;
-            if (UserName03.Text == "" || string.IsNullOrWhiteSpace(UserName03.Text)) { sssss.SelectedIndex = 2; Nastaveni_tab.SelectedIndex = 3; MessageBox.Show(jazyky.NO_NAME[jazyky.ActualLanguage], jazyky.ERROR[jazyky.ActualLanguage], MessageBoxButtons.OK, MessageBoxIcon.Hand); UserName03.BackColor = Color.LightCoral; return 1; }
+            if (UserName03.Text == "" || string.IsNullOrWhiteSpace(UserName03.Text)) { Users_tab.SelectedIndex = 2; Nastaveni_tab.SelectedIndex = 3; MessageBox.Show(jazyky.NO_NAME[jazyky.ActualLanguage], jazyky.ERROR[jazyky.ActualLanguage], MessageBoxButtons.OK, MessageBoxIcon.Hand); UserName03.BackColor = Color.LightCoral; return 1; }
             else UserName03.BackColor = SystemColors.Window;
-            if (UserName04.Text == "" || string.IsNullOrWhiteSpace(UserName04.Text)) { sssss.SelectedIndex = 3; Nastaveni_tab.SelectedIndex = 3; MessageBox.Show(jazyky.NO_NAME[jazyky.ActualLanguage], jazyky.ERROR[jazyky.ActualLanguage], MessageBoxButtons.OK, MessageBoxIcon.Hand); UserName04.BackColor = Color.LightCoral; return 1; }
+            if (UserName04.Text == "" || string.IsNullOrWhiteSpace(UserName04.Text)) { Users_tab.SelectedIndex = 3; Nastaveni_tab.SelectedIndex = 3; MessageBox.Show(jazyky.NO_NAME[jazyky.ActualLanguage], jazyky.ERROR[jazyky.ActualLanguage], MessageBoxButtons.OK, MessageBoxIcon.Hand); UserName04.BackColor = Color.LightCoral; return 1; }
             else UserName04.BackColor = SystemColors.Window;
-            if (UserName05.Text == "" || string.IsNullOrWhiteSpace(UserName05.Text)) { Nastaveni_tab.SelectedIndex = 3; sssss.SelectedIndex = 4; MessageBox.Show(jazyky.NO_NAME[jazyky.ActualLanguage], jazyky.ERROR[jazyky.ActualLanguage], MessageBoxButtons.OK, MessageBoxIcon.Hand); UserName05.BackColor = Color.LightCoral; return 1; }
+            if (UserName05.Text == "" || string.IsNullOrWhiteSpace(UserName05.Text)) { Nastaveni_tab.SelectedIndex = 3; Users_tab.SelectedIndex = 4; MessageBox.Show(jazyky.NO_NAME[jazyky.ActualLanguage], jazyky.ERROR[jazyky.ActualLanguage], MessageBoxButtons.OK, MessageBoxIcon.Hand); UserName05.BackColor = Color.LightCoral; return 1; }
             else UserName05.BackColor = SystemColors.Window;
-            if (UserName06.Text == "" || string.IsNullOrWhiteSpace(UserName06.Text)) { Nastaveni_tab.SelectedIndex = 3; sssss.SelectedIndex = 5; MessageBox.Show(jazyky.NO_NAME[jazyky.ActualLanguage], jazyky.ERROR[jazyky.ActualLanguage], MessageBoxButtons.OK, MessageBoxIcon.Hand); UserName06.BackColor = Color.LightCoral; return 1; }
+            if (UserName06.Text == "" || string.IsNullOrWhiteSpace(UserName06.Text)) { Nastaveni_tab.SelectedIndex = 3; Users_tab.SelectedIndex = 5; MessageBox.Show(jazyky.NO_NAME[jazyky.ActualLanguage], jazyky.ERROR[jazyky.ActualLanguage], MessageBoxButtons.OK, MessageBoxIcon.Hand); UserName06.BackColor = Color.LightCoral; return 1; }
             else UserName06.BackColor = SystemColors.Window;
-            if (UserName07.Text == "" || string.IsNullOrWhiteSpace(UserName07.Text)) { Nastaveni_tab.SelectedIndex = 3; sssss.SelectedIndex = 6; MessageBox.Show(jazyky.NO_NAME[jazyky.ActualLanguage], jazyky.ERROR[jazyky.ActualLanguage], MessageBoxButtons.OK, MessageBoxIcon.Hand); UserName07.BackColor = Color.LightCoral; return 1; }
+            if (UserName07.Text == "" || string.IsNullOrWhiteSpace(UserName07.Text)) { Nastaveni_tab.SelectedIndex = 3; Users_tab.SelectedIndex = 6; MessageBox.Show(jazyky.NO_NAME[jazyky.ActualLanguage], jazyky.ERROR[jazyky.ActualLanguage], MessageBoxButtons.OK, MessageBoxIcon.Hand); UserName07.BackColor = Color.LightCoral; return 1; }
             else UserName07.BackColor = SystemColors.Window;
-            if (UserName08.Text == "" || string.IsNullOrWhiteSpace(UserName08.Text)) { Nastaveni_tab.SelectedIndex = 3; sssss.SelectedIndex = 7; MessageBox.Show(jazyky.NO_NAME[jazyky.ActualLanguage], jazyky.ERROR[jazyky.ActualLanguage], MessageBoxButtons.OK, MessageBoxIcon.Hand); UserName08.BackColor = Color.LightCoral; return 1; }
+            if (UserName08.Text == "" || string.IsNullOrWhiteSpace(UserName08.Text)) { Nastaveni_tab.SelectedIndex = 3; Users_tab.SelectedIndex = 7; MessageBox.Show(jazyky.NO_NAME[jazyky.ActualLanguage], jazyky.ERROR[jazyky.ActualLanguage], MessageBoxButtons.OK, MessageBoxIcon.Hand); UserName08.BackColor = Color.LightCoral; return 1; }
             else UserName08.BackColor = SystemColors.Window;
 
 

@@ -33,9 +33,9 @@ namespace LARA_Configurator
             this.PotvrzeniLabel2 = new System.Windows.Forms.Label();
             this.password_set_textbox = new System.Windows.Forms.TextBox();
             this.login_set_textbox = new System.Windows.Forms.TextBox();
-            this.UserPasswordLabbel = new System.Windows.Forms.Label();
+            this.UserPasswordLabel = new System.Windows.Forms.Label();
             this.UserLabel = new System.Windows.Forms.Label();
-            this.LANParamaetryLabel2 = new System.Windows.Forms.GroupBox();
+            this.LANParametryBox = new System.Windows.Forms.GroupBox();
             this.StaticIPButton = new System.Windows.Forms.RadioButton();
             this.DHCP_button = new System.Windows.Forms.RadioButton();
             this.gate_set_textbox = new System.Windows.Forms.TextBox();
@@ -89,7 +89,7 @@ namespace LARA_Configurator
             this.groupBox8 = new System.Windows.Forms.GroupBox();
             this.intercom_active = new System.Windows.Forms.CheckBox();
             this.label14 = new System.Windows.Forms.Label();
-            this.sssss = new System.Windows.Forms.TabControl();
+            this.Users_tab = new System.Windows.Forms.TabControl();
             this.tabPage5 = new System.Windows.Forms.TabPage();
             this.EnableCamera01 = new System.Windows.Forms.ComboBox();
             this.label36 = new System.Windows.Forms.Label();
@@ -230,7 +230,7 @@ namespace LARA_Configurator
             this.tabPage1.SuspendLayout();
             this.groupBox2.SuspendLayout();
             this.LoginUser.SuspendLayout();
-            this.LANParamaetryLabel2.SuspendLayout();
+            this.LANParametryBox.SuspendLayout();
             this.LoginAdmin.SuspendLayout();
             this.tabPage7.SuspendLayout();
             this.groupBox6.SuspendLayout();
@@ -239,7 +239,7 @@ namespace LARA_Configurator
             this.groupBox9.SuspendLayout();
             this.Interkom.SuspendLayout();
             this.groupBox8.SuspendLayout();
-            this.sssss.SuspendLayout();
+            this.Users_tab.SuspendLayout();
             this.tabPage5.SuspendLayout();
             this.tabPage6.SuspendLayout();
             this.tabPage8.SuspendLayout();
@@ -406,7 +406,7 @@ namespace LARA_Configurator
             // 
             this.tabPage1.Controls.Add(this.groupBox2);
             this.tabPage1.Controls.Add(this.LoginUser);
-            this.tabPage1.Controls.Add(this.LANParamaetryLabel2);
+            this.tabPage1.Controls.Add(this.LANParametryBox);
             this.tabPage1.Controls.Add(this.LoginAdmin);
             this.tabPage1.Location = new System.Drawing.Point(4, 22);
             this.tabPage1.Name = "tabPage1";
@@ -517,7 +517,7 @@ namespace LARA_Configurator
             this.LoginUser.Controls.Add(this.PotvrzeniLabel2);
             this.LoginUser.Controls.Add(this.password_set_textbox);
             this.LoginUser.Controls.Add(this.login_set_textbox);
-            this.LoginUser.Controls.Add(this.UserPasswordLabbel);
+            this.LoginUser.Controls.Add(this.UserPasswordLabel);
             this.LoginUser.Controls.Add(this.UserLabel);
             this.LoginUser.Location = new System.Drawing.Point(462, 6);
             this.LoginUser.Name = "LoginUser";
@@ -561,14 +561,14 @@ namespace LARA_Configurator
             this.login_set_textbox.Size = new System.Drawing.Size(94, 20);
             this.login_set_textbox.TabIndex = 2;
             // 
-            // UserPasswordLabbel
+            // UserPasswordLabel
             // 
-            this.UserPasswordLabbel.Location = new System.Drawing.Point(24, 50);
-            this.UserPasswordLabbel.Name = "UserPasswordLabbel";
-            this.UserPasswordLabbel.Size = new System.Drawing.Size(89, 17);
-            this.UserPasswordLabbel.TabIndex = 1;
-            this.UserPasswordLabbel.Text = "Heslo:";
-            this.UserPasswordLabbel.TextAlign = System.Drawing.ContentAlignment.TopRight;
+            this.UserPasswordLabel.Location = new System.Drawing.Point(24, 50);
+            this.UserPasswordLabel.Name = "UserPasswordLabel";
+            this.UserPasswordLabel.Size = new System.Drawing.Size(89, 17);
+            this.UserPasswordLabel.TabIndex = 1;
+            this.UserPasswordLabel.Text = "Heslo:";
+            this.UserPasswordLabel.TextAlign = System.Drawing.ContentAlignment.TopRight;
             // 
             // UserLabel
             // 
@@ -579,22 +579,22 @@ namespace LARA_Configurator
             this.UserLabel.Text = "Uživatel:";
             this.UserLabel.TextAlign = System.Drawing.ContentAlignment.TopRight;
             // 
-            // LANParamaetryLabel2
+            // LANParametryBox
             // 
-            this.LANParamaetryLabel2.Controls.Add(this.StaticIPButton);
-            this.LANParamaetryLabel2.Controls.Add(this.DHCP_button);
-            this.LANParamaetryLabel2.Controls.Add(this.gate_set_textbox);
-            this.LANParamaetryLabel2.Controls.Add(this.BranaLabel);
-            this.LANParamaetryLabel2.Controls.Add(this.mask_set_textbox);
-            this.LANParamaetryLabel2.Controls.Add(this.IP_set_textbox);
-            this.LANParamaetryLabel2.Controls.Add(this.MaskaLabel);
-            this.LANParamaetryLabel2.Controls.Add(this.IPLabel2);
-            this.LANParamaetryLabel2.Location = new System.Drawing.Point(246, 4);
-            this.LANParamaetryLabel2.Name = "LANParamaetryLabel2";
-            this.LANParamaetryLabel2.Size = new System.Drawing.Size(186, 158);
-            this.LANParamaetryLabel2.TabIndex = 9;
-            this.LANParamaetryLabel2.TabStop = false;
-            this.LANParamaetryLabel2.Text = "LAN parametry:";
+            this.LANParametryBox.Controls.Add(this.StaticIPButton);
+            this.LANParametryBox.Controls.Add(this.DHCP_button);
+            this.LANParametryBox.Controls.Add(this.gate_set_textbox);
+            this.LANParametryBox.Controls.Add(this.BranaLabel);
+            this.LANParametryBox.Controls.Add(this.mask_set_textbox);
+            this.LANParametryBox.Controls.Add(this.IP_set_textbox);
+            this.LANParametryBox.Controls.Add(this.MaskaLabel);
+            this.LANParametryBox.Controls.Add(this.IPLabel2);
+            this.LANParametryBox.Location = new System.Drawing.Point(246, 4);
+            this.LANParametryBox.Name = "LANParametryBox";
+            this.LANParametryBox.Size = new System.Drawing.Size(186, 158);
+            this.LANParametryBox.TabIndex = 9;
+            this.LANParametryBox.TabStop = false;
+            this.LANParametryBox.Text = "LAN parametry:";
             // 
             // StaticIPButton
             // 
@@ -1104,14 +1104,14 @@ namespace LARA_Configurator
             // 
             this.Interkom.Controls.Add(this.groupBox8);
             this.Interkom.Controls.Add(this.label14);
-            this.Interkom.Controls.Add(this.sssss);
+            this.Interkom.Controls.Add(this.Users_tab);
             this.Interkom.Location = new System.Drawing.Point(4, 22);
             this.Interkom.Name = "Interkom";
             this.Interkom.Size = new System.Drawing.Size(518, 219);
             this.Interkom.TabIndex = 8;
             this.Interkom.Text = "Interkom";
             this.Interkom.UseVisualStyleBackColor = true;
-            this.Interkom.Click += new System.EventHandler(this.tabPage3_Click);
+            this.Interkom.Click += new System.EventHandler(this.Interkom_Click);
             // 
             // groupBox8
             // 
@@ -1145,21 +1145,21 @@ namespace LARA_Configurator
             this.label14.TabIndex = 16;
             this.label14.Text = "Seznam předvoleb:";
             // 
-            // sssss
+            // Users_tab
             // 
-            this.sssss.Controls.Add(this.tabPage5);
-            this.sssss.Controls.Add(this.tabPage6);
-            this.sssss.Controls.Add(this.tabPage8);
-            this.sssss.Controls.Add(this.tabPage9);
-            this.sssss.Controls.Add(this.tabPage10);
-            this.sssss.Controls.Add(this.tabPage11);
-            this.sssss.Controls.Add(this.tabPage12);
-            this.sssss.Controls.Add(this.tabPage13);
-            this.sssss.Location = new System.Drawing.Point(162, 25);
-            this.sssss.Name = "sssss";
-            this.sssss.SelectedIndex = 0;
-            this.sssss.Size = new System.Drawing.Size(350, 183);
-            this.sssss.TabIndex = 15;
+            this.Users_tab.Controls.Add(this.tabPage5);
+            this.Users_tab.Controls.Add(this.tabPage6);
+            this.Users_tab.Controls.Add(this.tabPage8);
+            this.Users_tab.Controls.Add(this.tabPage9);
+            this.Users_tab.Controls.Add(this.tabPage10);
+            this.Users_tab.Controls.Add(this.tabPage11);
+            this.Users_tab.Controls.Add(this.tabPage12);
+            this.Users_tab.Controls.Add(this.tabPage13);
+            this.Users_tab.Location = new System.Drawing.Point(162, 25);
+            this.Users_tab.Name = "Users_tab";
+            this.Users_tab.SelectedIndex = 0;
+            this.Users_tab.Size = new System.Drawing.Size(350, 183);
+            this.Users_tab.TabIndex = 15;
             // 
             // tabPage5
             // 
@@ -2636,8 +2636,8 @@ namespace LARA_Configurator
             this.groupBox2.PerformLayout();
             this.LoginUser.ResumeLayout(false);
             this.LoginUser.PerformLayout();
-            this.LANParamaetryLabel2.ResumeLayout(false);
-            this.LANParamaetryLabel2.PerformLayout();
+            this.LANParametryBox.ResumeLayout(false);
+            this.LANParametryBox.PerformLayout();
             this.LoginAdmin.ResumeLayout(false);
             this.LoginAdmin.PerformLayout();
             this.tabPage7.ResumeLayout(false);
@@ -2653,7 +2653,7 @@ namespace LARA_Configurator
             this.Interkom.PerformLayout();
             this.groupBox8.ResumeLayout(false);
             this.groupBox8.PerformLayout();
-            this.sssss.ResumeLayout(false);
+            this.Users_tab.ResumeLayout(false);
             this.tabPage5.ResumeLayout(false);
             this.tabPage5.PerformLayout();
             this.tabPage6.ResumeLayout(false);

@@ -76,7 +76,7 @@ namespace LARA_Configurator
 			label7.Text = jazyky.TIME_ZONE[jazyky.ActualLanguage];
 			letnicas.Text = jazyky.SUMMER_TIME[jazyky.ActualLanguage];
 
-			LANParamaetryLabel2.Text = jazyky.LAN_PRARAMETERS[jazyky.ActualLanguage];
+			LANParametryBox.Text = jazyky.LAN_PRARAMETERS[jazyky.ActualLanguage];
 			DHCP_button.Text = jazyky.DHCP[jazyky.ActualLanguage];
 			StaticIPButton.Text = jazyky.STATIC_IP[jazyky.ActualLanguage];
 			IPLabel2.Text = jazyky.IP[jazyky.ActualLanguage];

@@ -637,7 +637,7 @@ namespace LARA_Configurator
             form_3.StartPosition = FormStartPosition.CenterParent;
             form_3.Show();
         }
-        public byte GetLanguate()
+        public byte GetLanguage()
         {
             return jazyky.ActualLanguage;
         }

@@ -169,9 +169,9 @@ namespace LARA_Configurator
         }
 
         /// <summary>
-        /// Returns true when bit pos of b is set. For example, check(0x05, 2) is true.
+        /// Returns true when bit pos of b is set. For example, IsBitSet(0x05, 2) is true.
         /// </summary>
-        private bool check(byte b, int pos)
+        private bool IsBitSet(byte b, int pos)
         {
             return ((b & (1 << pos)) != 0);
         }
@@ -259,42 +259,42 @@ namespace LARA_Configurator
             UserName08.Text = output08;
 
 
-            if (check(Intercom.Status[0], 0)==true)
+            if (IsBitSet(Intercom.Status[0], 0)==true)
                 Active01.Checked = true;
             else
                 Active01.Checked = false;
 
-            if (check(Intercom.Status[1], 0) == true)
+            if (IsBitSet(Intercom.Status[1], 0) == true)
                 Active02.Checked = true;
             else
                 Active02.Checked = false;
 
-            if (check(Intercom.Status[2], 0) == true)
+            if (IsBitSet(Intercom.Status[2], 0) == true)
                 Active03.Checked = true;
             else
                 Active03.Checked = false;
 
-            if (check(Intercom.Status[3], 0) == true)
+            if (IsBitSet(Intercom.Status[3], 0) == true)
                 Active04.Checked = true;
             else
                 Active04.Checked = false;
 
-            if (check(Intercom.Status[4], 0) == true)
+            if (IsBitSet(Intercom.Status[4], 0) == true)
                 Active05.Checked = true;
             else
                 Active05.Checked = false;
 
-            if (check(Intercom.Status[5], 0) == true)
+            if (IsBitSet(Intercom.Status[5], 0) == true)
                 Active06.Checked = true;
             else
                 Active06.Checked = false;
 
-            if (check(Intercom.Status[6], 0) == true)
+            if (IsBitSet(Intercom.Status[6], 0) == true)
                 Active07.Checked = true;
             else
                 Active07.Checked = false;
 
-            if (check(Intercom.Status[7], 0) == true)
+            if (IsBitSet(Intercom.Status[7], 0) == true)
                 Active08.Checked = true;
             else
                 Active08.Checked = false;
@@ -526,29 +526,29 @@ namespace LARA_Configurator
             SNTP_IP_box.Text = (Nastaveni.SNTP_IP[0].ToString("D") + "." + Nastaveni.SNTP_IP[1].ToString("D") + "." + Nastaveni.SNTP_IP[2].ToString("D") + "." + Nastaveni.SNTP_IP[3].ToString("D"));
 
 
-            if (check(Nastaveni.Controll_Bit_01, 0) == true)
+            if (IsBitSet(Nastaveni.Controll_Bit_01, 0) == true)
                 slim_server_active.CheckState = CheckState.Checked;
             else
                 slim_server_active.CheckState = CheckState.Unchecked;
 
-            if (check(Nastaveni.Controll_Bit_01, 1) == true)
+            if (IsBitSet(Nastaveni.Controll_Bit_01, 1) == true)
                 letnicas.CheckState = CheckState.Checked;
             else
                 letnicas.CheckState = CheckState.Unchecked;
 
-            if (check(Nastaveni.Controll_Bit_01, 2) == true)
+            if (IsBitSet(Nastaveni.Controll_Bit_01, 2) == true)
                 intercom_active.CheckState = CheckState.Checked;
             else
                 intercom_active.CheckState = CheckState.Unchecked;
 
             // Bit 3 of Controll_Bit_02 chooses between the static IP and DHCP radio buttons. Only
             // one of them is set here, and the radio group is relied on to clear the other.
-            if (check(Nastaveni.Controll_Bit_02, 3) == true)
+            if (IsBitSet(Nastaveni.Controll_Bit_02, 3) == true)
                 StaticIPButton.Checked = true;
             else
                 DHCP_button.Checked = true;
 
-            if (check(Nastaveni.Controll_Bit_02, 5) == true)
+            if (IsBitSet(Nastaveni.Controll_Bit_02, 5) == true)
                 DisableScreenSaver.Checked = true;
             else
                 DisableScreenSaver.Checked = false;

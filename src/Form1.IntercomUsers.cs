@@ -180,7 +180,7 @@ namespace LARA_Configurator
         {
             // Index 0 is the active flag. A station that has it enables its name, address, type,
             // camera and switch fields, and one without it greys out all five.
-            if (check(INTERCOM.Status[0], 0))
+            if (IsBitSet(INTERCOM.Status[0], 0))
             {
                 UserName01.Enabled = true;
                 UserIP01.Enabled = true;
@@ -197,7 +197,7 @@ namespace LARA_Configurator
                 SwitchSelect01.Enabled = false;
             }
 
-            if (check(INTERCOM.Status[1], 0))
+            if (IsBitSet(INTERCOM.Status[1], 0))
             {
                 UserName02.Enabled = true;
                 UserIP02.Enabled = true;
@@ -214,7 +214,7 @@ namespace LARA_Configurator
                 SwitchSelect02.Enabled = false;
             }
 
-            if (check(INTERCOM.Status[2], 0))
+            if (IsBitSet(INTERCOM.Status[2], 0))
             {
                 UserName03.Enabled = true;
                 UserIP03.Enabled = true;
@@ -231,7 +231,7 @@ namespace LARA_Configurator
                 SwitchSelect03.Enabled = false;
             }
 
-            if (check(INTERCOM.Status[3], 0))
+            if (IsBitSet(INTERCOM.Status[3], 0))
             {
                 UserName04.Enabled = true;
                 UserIP04.Enabled = true;
@@ -248,7 +248,7 @@ namespace LARA_Configurator
                 SwitchSelect04.Enabled = false;
             }
 
-            if (check(INTERCOM.Status[4], 0))
+            if (IsBitSet(INTERCOM.Status[4], 0))
             {
                 UserName05.Enabled = true;
                 UserIP05.Enabled = true;
@@ -265,7 +265,7 @@ namespace LARA_Configurator
                 SwitchSelect05.Enabled = false;
             }
 
-            if (check(INTERCOM.Status[5], 0))
+            if (IsBitSet(INTERCOM.Status[5], 0))
             {
                 UserName06.Enabled = true;
                 UserIP06.Enabled = true;
@@ -282,7 +282,7 @@ namespace LARA_Configurator
                 SwitchSelect06.Enabled = false;
             }
 
-            if (check(INTERCOM.Status[6], 0))
+            if (IsBitSet(INTERCOM.Status[6], 0))
             {
                 UserName07.Enabled = true;
                 UserIP07.Enabled = true;
@@ -299,7 +299,7 @@ namespace LARA_Configurator
                 SwitchSelect07.Enabled = false;
             }
 
-            if (check(INTERCOM.Status[7], 0))
+            if (IsBitSet(INTERCOM.Status[7], 0))
             {
                 UserName08.Enabled = true;
                 UserIP08.Enabled = true;
@@ -326,7 +326,7 @@ namespace LARA_Configurator
 
         }
 
-        private void tabPage3_Click(object sender, EventArgs e)
+        private void Interkom_Click(object sender, EventArgs e)
         {
 
         }

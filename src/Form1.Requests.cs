@@ -13,7 +13,7 @@ namespace LARA_Configurator
         void Mute_Click(object sender, EventArgs e)
         {
             Mute.Enabled = false;
-            STOP_WARGNING = 1;
+            STOP_WARNING = 1;
             if (CheckConnectParameters() == 0)
             {
                 if (LARA_ONLINE == 1)
@@ -499,7 +499,7 @@ namespace LARA_Configurator
                 sck.Close();
                 ELAN_Disconnected();
                 Status.Text = jazyky.OPERATION_FAILED[jazyky.ActualLanguage];
-                if (STOP_WARGNING == 0)
+                if (STOP_WARNING == 0)
                     MessageBox.Show(jazyky.UNABLE_CONNECT[jazyky.ActualLanguage], jazyky.CONNECTION_ERROR[jazyky.ActualLanguage], MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return 1;
             }
@@ -534,7 +534,7 @@ namespace LARA_Configurator
                         ELAN_Disconnected();
                         try { sck.Shutdown(SocketShutdown.Both); sck.Close(); }
                         catch { }
-                        STOP_WARGNING = 0;
+                        STOP_WARNING = 0;
                         return 1;
                     }
                         Status.Text = FillText(74);
@@ -556,7 +556,7 @@ namespace LARA_Configurator
             try { sck.Shutdown(SocketShutdown.Both); sck.Close(); }
             catch { }
 
-            STOP_WARGNING = 0;
+            STOP_WARNING = 0;
             return LARA_ONLINE == 1 ? 0 : 1;
         }
 
@@ -752,7 +752,7 @@ namespace LARA_Configurator
         private void NEXT_Click(object sender, EventArgs e)
         {
             NEXT.Enabled = false;
-            STOP_WARGNING = 1;
+            STOP_WARNING = 1;
             if (CheckConnectParameters() == 0)
             {
                 if (LARA_ONLINE == 1)
@@ -764,7 +764,7 @@ namespace LARA_Configurator
         private void PREVIOUS_Click(object sender, EventArgs e)
         {
             PREVIOUS.Enabled = false;
-            STOP_WARGNING = 1;
+            STOP_WARNING = 1;
             if (CheckConnectParameters() == 0)
             {
                 if (LARA_ONLINE == 1)
@@ -776,7 +776,7 @@ namespace LARA_Configurator
         private void PLAY_Click(object sender, EventArgs e)
         {
             PLAY.Enabled = false;
-            STOP_WARGNING = 1;
+            STOP_WARNING = 1;
             if (CheckConnectParameters() == 0)
             {
                 if (LARA_ONLINE == 1)
@@ -788,7 +788,7 @@ namespace LARA_Configurator
         private void STOP_Click(object sender, EventArgs e)
         {
             STOP.Enabled = false;
-            STOP_WARGNING = 1;
+            STOP_WARNING = 1;
             if (CheckConnectParameters() == 0)
             {
                 if (LARA_ONLINE == 1)
@@ -800,7 +800,7 @@ namespace LARA_Configurator
         private void VOLUME_UP_Click(object sender, EventArgs e)
         {
             VOLUME_UP.Enabled = false;
-            STOP_WARGNING = 1;
+            STOP_WARNING = 1;
             if (CheckConnectParameters() == 0)
             {
                 if (LARA_ONLINE == 1)
@@ -812,7 +812,7 @@ namespace LARA_Configurator
         private void VOLUME_DOWN_Click(object sender, EventArgs e)
         {
             VOLUME_DOWN.Enabled = false;
-            STOP_WARGNING = 1;
+            STOP_WARNING = 1;
             if (CheckConnectParameters() == 0)
             {
                 if (LARA_ONLINE == 1)

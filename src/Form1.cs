@@ -53,7 +53,7 @@ namespace LARA_Configurator
 
         private int vysledek;
         private byte s;
-        private  uint STOP_WARGNING;
+        private  uint STOP_WARNING;
        
         private byte StationEditMode;
 
@@ -93,9 +93,9 @@ namespace LARA_Configurator
         private Label PotvrzeniLabel2;
         private TextBox password_set_textbox;
         private TextBox login_set_textbox;
-        private Label UserPasswordLabbel;
+        private Label UserPasswordLabel;
         private Label UserLabel;
-        private GroupBox LANParamaetryLabel2;
+        private GroupBox LANParametryBox;
         private TextBox gate_set_textbox;
         private Label BranaLabel;
         private TextBox mask_set_textbox;
@@ -173,7 +173,7 @@ namespace LARA_Configurator
         private ComboBox LanguageBox;
         private TabPage Interkom;
         private Label label14;
-        private TabControl sssss;
+        private TabControl Users_tab;
         private TabPage tabPage9;
         private TabPage tabPage10;
         private TabPage tabPage11;
@@ -402,7 +402,7 @@ namespace LARA_Configurator
 
             ushort i;
 
-            Encoding unicode2k = Encoding.GetEncoding(1250);
+            Encoding win1250 = Encoding.GetEncoding(1250);
 
             if (STATIONS.Count <= MAX_STATIONS)
             {
@@ -410,7 +410,7 @@ namespace LARA_Configurator
                 {
 
 
-                    tempname = unicode2k.GetBytes(StationNameBox.Text);
+                    tempname = win1250.GetBytes(StationNameBox.Text);
                     for (i = 0; i < (1 + MAX_LEN_STAT_NAME); i++)
                     {
                         STATIONS.StatName[STATIONS.Count - 1, i] = '\0';
@@ -471,15 +471,15 @@ namespace LARA_Configurator
             if (STATIONS.Count != 0)
             {
                 ushort i,j;
-                byte[] utf8Bytes = new byte[MAX_LEN_STAT_NAME + 1];
+                byte[] nameBytes = new byte[MAX_LEN_STAT_NAME + 1];
 
                 for (i = 0; i < STATIONS.Count; i++)
                 {
                     for (j = 0; j < (MAX_LEN_STAT_NAME + 1); j++)
                     {
-                        utf8Bytes[j] = (byte)STATIONS.StatName[i, j];
+                        nameBytes[j] = (byte)STATIONS.StatName[i, j];
                     }
-                    string winstring = Encoding.GetEncoding("windows-1250").GetString(utf8Bytes);
+                    string winstring = Encoding.GetEncoding("windows-1250").GetString(nameBytes);
                     StationList.Items.Add(winstring);
                 }
                 

@@ -24,7 +24,7 @@ namespace LARA_Configurator
         {
             this.form1 = form1;
             InitializeComponent();
-            lang = form1.GetLanguate();
+            lang = form1.GetLanguage();
             Text = jazyky.SEARCH_DEVICES2[lang];
             IPColumn.Text = jazyky.IP_ADDRESS2[lang];
             NameColumn.Text = jazyky.DESCRIPTION[lang];

@@ -29,11 +29,11 @@ namespace LARA_Configurator
         private OPENTHERMSTRUCT InOtMessage = new OPENTHERMSTRUCT();
 
         /// <summary>
-        /// Bytes past ReceivedDataLenght still hold data from an earlier reply.
+        /// Bytes past ReceivedDataLength still hold data from an earlier reply.
         /// </summary>
         public byte[] ReceivedData = new byte[1400];
 
-        public int ReceivedDataLenght;
+        public int ReceivedDataLength;
         
         /// <summary>
         /// Sends one datagram and waits for one reply. Returns the reply length, or -1 on any
@@ -50,9 +50,9 @@ namespace LARA_Configurator
                 //------------------------------
 
                 sender = new UdpClient(adresa, port);
-                IPHostEntry gitHubEntry = Dns.GetHostByName(adresa);
+                IPHostEntry hostEntry = Dns.GetHostByName(adresa);
                 // Receive overwrites EP with the address that actually answered.
-                IPEndPoint EP = new IPEndPoint(gitHubEntry.AddressList[0], port);
+                IPEndPoint EP = new IPEndPoint(hostEntry.AddressList[0], port);
 
                 // Receive throws after 150 ms without a reply, and that ends in the -1 return.
                 sender.Client.SendTimeout = 150;
@@ -61,7 +61,7 @@ namespace LARA_Configurator
                 //------------------------------
                 //    Odeslani paketu
                 //------------------------------
-                ReceivedDataLenght = 0; //pokud nemám odezvu
+                ReceivedDataLength = 0; //pokud nemám odezvu
 
                 sender.Send(OUTdata, datalen);
 
@@ -70,7 +70,7 @@ namespace LARA_Configurator
                 //------------------------------
                 Byte[] receiveBytes = sender.Receive(ref EP);
 
-                ReceivedDataLenght = receiveBytes.Length;
+                ReceivedDataLength = receiveBytes.Length;
 
 
                 //Pozn. kod. pokud nemam stejnou kapacitu struktury v PIC a C# nastane problem pri nahravani 

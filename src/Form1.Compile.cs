@@ -65,23 +65,23 @@ namespace LARA_Configurator
             }
 
             // The admin login and password must not be empty. Whitespace alone is accepted here,
-            // unlike the intercom user names. Message text comes from FillText by index, and 57
-            // supplies the caption.
-            if (login_adm_set_textbox.Text == "") { login_adm_set_textbox.BackColor = Color.LightCoral; Nastaveni_tab.SelectedIndex = 0; MessageBox.Show(FillText(64), FillText(57), MessageBoxButtons.OK, MessageBoxIcon.Hand); return 1; }
+            // unlike the intercom user names. Message text comes from FillText by index, and
+            // ERROR_TEXT supplies the caption.
+            if (login_adm_set_textbox.Text == "") { login_adm_set_textbox.BackColor = Color.LightCoral; Nastaveni_tab.SelectedIndex = 0; MessageBox.Show(FillText(64), FillText(TextsID.ERROR_TEXT), MessageBoxButtons.OK, MessageBoxIcon.Hand); return 1; }
             else login_adm_set_textbox.BackColor = SystemColors.Window;
-            if (password_adm_set_textbox.Text == "") { password_adm_set_textbox.BackColor = Color.LightCoral; Nastaveni_tab.SelectedIndex = 0; MessageBox.Show(FillText(65), FillText(57), MessageBoxButtons.OK, MessageBoxIcon.Hand); return 1; }
+            if (password_adm_set_textbox.Text == "") { password_adm_set_textbox.BackColor = Color.LightCoral; Nastaveni_tab.SelectedIndex = 0; MessageBox.Show(FillText(65), FillText(TextsID.ERROR_TEXT), MessageBoxButtons.OK, MessageBoxIcon.Hand); return 1; }
             else password_adm_set_textbox.BackColor = SystemColors.Window;
             // A mismatch colours the confirmation box, not the password box. The comparison is
             // exact and case sensitive.
-            if (password_adm_set_textbox.Text != password_adm_conf_set_textbox.Text) { password_adm_conf_set_textbox.BackColor = Color.LightCoral; Nastaveni_tab.SelectedIndex = 0; MessageBox.Show(FillText(66), FillText(57), MessageBoxButtons.OK, MessageBoxIcon.Hand); return 1; }
+            if (password_adm_set_textbox.Text != password_adm_conf_set_textbox.Text) { password_adm_conf_set_textbox.BackColor = Color.LightCoral; Nastaveni_tab.SelectedIndex = 0; MessageBox.Show(FillText(66), FillText(TextsID.ERROR_TEXT), MessageBoxButtons.OK, MessageBoxIcon.Hand); return 1; }
             else password_adm_conf_set_textbox.BackColor = SystemColors.Window;
 
             // These checks for the ordinary login follow the same rules as the admin checks above.
-            if (login_set_textbox.Text == "") { login_set_textbox.BackColor = Color.LightCoral; Nastaveni_tab.SelectedIndex = 0; MessageBox.Show(FillText(64), FillText(57), MessageBoxButtons.OK, MessageBoxIcon.Hand); return 1; }
+            if (login_set_textbox.Text == "") { login_set_textbox.BackColor = Color.LightCoral; Nastaveni_tab.SelectedIndex = 0; MessageBox.Show(FillText(64), FillText(TextsID.ERROR_TEXT), MessageBoxButtons.OK, MessageBoxIcon.Hand); return 1; }
             else login_set_textbox.BackColor = SystemColors.Window;
-            if (password_set_textbox.Text == "") { password_set_textbox.BackColor = Color.LightCoral; Nastaveni_tab.SelectedIndex = 0; MessageBox.Show(FillText(65), FillText(57), MessageBoxButtons.OK, MessageBoxIcon.Hand); return 1; }
+            if (password_set_textbox.Text == "") { password_set_textbox.BackColor = Color.LightCoral; Nastaveni_tab.SelectedIndex = 0; MessageBox.Show(FillText(65), FillText(TextsID.ERROR_TEXT), MessageBoxButtons.OK, MessageBoxIcon.Hand); return 1; }
             else password_set_textbox.BackColor = SystemColors.Window;
-            if (password_set_textbox.Text != password_conf_set_textbox.Text) { password_conf_set_textbox.BackColor = Color.LightCoral; Nastaveni_tab.SelectedIndex = 0; MessageBox.Show(FillText(66), FillText(57), MessageBoxButtons.OK, MessageBoxIcon.Hand); return 1; }
+            if (password_set_textbox.Text != password_conf_set_textbox.Text) { password_conf_set_textbox.BackColor = Color.LightCoral; Nastaveni_tab.SelectedIndex = 0; MessageBox.Show(FillText(66), FillText(TextsID.ERROR_TEXT), MessageBoxButtons.OK, MessageBoxIcon.Hand); return 1; }
             else password_conf_set_textbox.BackColor = SystemColors.Window;
 
             // Address, mask and gateway are only checked when static addressing is chosen.
@@ -89,11 +89,11 @@ namespace LARA_Configurator
             // together.
             if (StaticIPButton.Checked == true)
             {
-                if (!IsValidIP(IP_set_textbox.Text)) { IP_set_textbox.BackColor = Color.LightCoral; Nastaveni_tab.SelectedIndex = 0; MessageBox.Show(FillText(59), FillText(57), MessageBoxButtons.OK, MessageBoxIcon.Hand); return 1; }
+                if (!IsValidIP(IP_set_textbox.Text)) { IP_set_textbox.BackColor = Color.LightCoral; Nastaveni_tab.SelectedIndex = 0; MessageBox.Show(FillText(59), FillText(TextsID.ERROR_TEXT), MessageBoxButtons.OK, MessageBoxIcon.Hand); return 1; }
                 else IP_set_textbox.BackColor = SystemColors.Window;
-                if (!IsValidIP(mask_set_textbox.Text)) { mask_set_textbox.BackColor = Color.LightCoral; Nastaveni_tab.SelectedIndex = 0; MessageBox.Show(FillText(67), FillText(57), MessageBoxButtons.OK, MessageBoxIcon.Hand); return 1; }
+                if (!IsValidIP(mask_set_textbox.Text)) { mask_set_textbox.BackColor = Color.LightCoral; Nastaveni_tab.SelectedIndex = 0; MessageBox.Show(FillText(67), FillText(TextsID.ERROR_TEXT), MessageBoxButtons.OK, MessageBoxIcon.Hand); return 1; }
                 else mask_set_textbox.BackColor = SystemColors.Window;
-                if (!IsValidIP(gate_set_textbox.Text)) { gate_set_textbox.BackColor = Color.LightCoral; Nastaveni_tab.SelectedIndex = 0; MessageBox.Show(FillText(93), FillText(57), MessageBoxButtons.OK, MessageBoxIcon.Hand); return 1; }
+                if (!IsValidIP(gate_set_textbox.Text)) { gate_set_textbox.BackColor = Color.LightCoral; Nastaveni_tab.SelectedIndex = 0; MessageBox.Show(FillText(93), FillText(TextsID.ERROR_TEXT), MessageBoxButtons.OK, MessageBoxIcon.Hand); return 1; }
                 else gate_set_textbox.BackColor = SystemColors.Window;
             }
 
@@ -101,11 +101,11 @@ namespace LARA_Configurator
             // the user to tab 2.
             if (zone_name_box.Text == "") { zone_name_box.BackColor = Color.LightCoral; Nastaveni_tab.SelectedIndex = 2; MessageBox.Show(jazyky.NO_NAME[jazyky.ActualLanguage], jazyky.ERROR[jazyky.ActualLanguage], MessageBoxButtons.OK, MessageBoxIcon.Hand); return 1; }
             else zone_name_box.BackColor = SystemColors.Window;
-            if (!IsValidIP(ip_server_box.Text)) { ip_server_box.BackColor = Color.LightCoral; Nastaveni_tab.SelectedIndex = 2; MessageBox.Show(FillText(59), FillText(57), MessageBoxButtons.OK, MessageBoxIcon.Hand); return 1; }
+            if (!IsValidIP(ip_server_box.Text)) { ip_server_box.BackColor = Color.LightCoral; Nastaveni_tab.SelectedIndex = 2; MessageBox.Show(FillText(59), FillText(TextsID.ERROR_TEXT), MessageBoxButtons.OK, MessageBoxIcon.Hand); return 1; }
             else ip_server_box.BackColor = SystemColors.Window;
             // The SNTP address is always checked, even under DHCP, and its failure sends the user
             // to tab 0.
-            if (!IsValidIP(SNTP_IP_box.Text)) { SNTP_IP_box.BackColor = Color.LightCoral; Nastaveni_tab.SelectedIndex = 0; MessageBox.Show(FillText(59), FillText(57), MessageBoxButtons.OK, MessageBoxIcon.Hand); return 1; }
+            if (!IsValidIP(SNTP_IP_box.Text)) { SNTP_IP_box.BackColor = Color.LightCoral; Nastaveni_tab.SelectedIndex = 0; MessageBox.Show(FillText(59), FillText(TextsID.ERROR_TEXT), MessageBoxButtons.OK, MessageBoxIcon.Hand); return 1; }
             else SNTP_IP_box.BackColor = SystemColors.Window;
 
             // 0 means every check passed and the Compile methods can parse the fields.

@@ -305,7 +305,7 @@ namespace LARA_Configurator
             HelpStatus = 0;
 		    Stav_label.Text = FillText(10) + " " + FillText(12);
 		    Stav_label.ForeColor = Color.Black;
-		    Prihlaseni_label.Text = FillText(92)+": ------";
+		    Prihlaseni_label.Text = FillText(TextsID.Prihlaseni_label_TEXT)+": ------";
 		    Prihlaseni_label.ForeColor = Color.Black;
 		    FW_label.Text = FillText(13) + ": -------";
             FW_label.ForeColor = Color.Black;

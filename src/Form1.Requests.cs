@@ -30,7 +30,7 @@ namespace LARA_Configurator
             Socket sck = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
             IAsyncResult result = sck.BeginConnect(IPAddress.Parse(TextBox_IP.Text), 61695, null, null);
             bool success = result.AsyncWaitHandle.WaitOne(1000, true);
-            Status.Text = FillText(69); //Provádím připojení k: 
+            Status.Text = FillText(TextsID.Connecting_TEXT); //Provádím připojení k: 
             byte[] Readbuff;
             byte[] Sendbuff = new byte[1002];
             Random rnd = new Random();
@@ -39,7 +39,7 @@ namespace LARA_Configurator
             {
                 sck.Close();
                 ELAN_Disconnected();
-                Status.Text = FillText(75); //Kontaktuji LARA jednotku...
+                Status.Text = FillText(TextsID.ERR_COMM_TEXT); //Kontaktuji LARA jednotku...
                 return 1;
             }
             //ID PACKET HEADER 8B
@@ -52,7 +52,7 @@ namespace LARA_Configurator
             Sendbuff[6] = 130;
             //META ATRIBUTES
             Sendbuff[7] = Convert.ToByte("10000001", 2); //File set
-            Sendbuff[8] = (byte)0xC0; //192
+            Sendbuff[8] = (byte)MsgTypes.PDT;
             //PAYLOAD
             Sendbuff[9] = (byte)8;
             Sendbuff[10] = length; //DATA
@@ -128,28 +128,28 @@ namespace LARA_Configurator
                     if (Readbuff[7] == 0 & Readbuff[8] == 193 & Readbuff[9] == 9 & Readbuff[10] == 0) //File set ACK   
                     {
                         Status.Text = "Nastavení uloženo...";
-                        Prihlaseni_label.Text = FillText(92) + ": " + FillText(28);
+                        Prihlaseni_label.Text = FillText(TextsID.Prihlaseni_label_TEXT) + ": " + FillText(TextsID.Prihlaseni_OK_TEXT);
                         HelpLogin = 1;
                         login_box.BackColor = SystemColors.Window;
                         password_box.BackColor = SystemColors.Window;
-                        Prihlaseni_label.Text = FillText(92) + ": " + FillText(28);
+                        Prihlaseni_label.Text = FillText(TextsID.Prihlaseni_label_TEXT) + ": " + FillText(TextsID.Prihlaseni_OK_TEXT);
                         Prihlaseni_label.ForeColor = Color.Green;
                     }
                     else if (Readbuff[7] == 0 & Readbuff[8] == 193 & Readbuff[9] == 9 & Readbuff[10] == 1)
                     {
                         login_box.BackColor = Color.LightCoral;
                         password_box.BackColor = Color.LightCoral;
-                        Prihlaseni_label.Text = FillText(92) + ": " + FillText(29);
+                        Prihlaseni_label.Text = FillText(TextsID.Prihlaseni_label_TEXT) + ": " + FillText(TextsID.Prihlaseni_Fail_TEXT);
                         HelpLogin = 2;
                         Prihlaseni_label.ForeColor = Color.Red;
-                        MessageBox.Show(FillText(78), FillText(57), MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                        MessageBox.Show(FillText(TextsID.Err_Password_TEXT), FillText(TextsID.ERROR_TEXT), MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         try { sck.Shutdown(SocketShutdown.Both); sck.Close(); }
                         catch { }
                         return 1;
                     }
                     else
                     {
-                        Status.Text = FillText(75);
+                        Status.Text = FillText(TextsID.ERR_COMM_TEXT);
                         ELAN_Disconnected();
                         try { sck.Shutdown(SocketShutdown.Both); sck.Close(); }
                         catch { }
@@ -158,7 +158,7 @@ namespace LARA_Configurator
                 }
                 else
                 {
-                    Status.Text = FillText(75);
+                    Status.Text = FillText(TextsID.ERR_COMM_TEXT);
                     ELAN_Disconnected();
                     try { sck.Shutdown(SocketShutdown.Both); sck.Close(); }
                     catch { }
@@ -167,7 +167,7 @@ namespace LARA_Configurator
             }
             catch
             {
-                Status.Text = FillText(75);
+                Status.Text = FillText(TextsID.ERR_COMM_TEXT);
                 ELAN_Disconnected();
                 try { sck.Shutdown(SocketShutdown.Both); sck.Close(); }
                 catch { }
@@ -186,7 +186,7 @@ namespace LARA_Configurator
             Socket sck = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
             IAsyncResult result = sck.BeginConnect(IPAddress.Parse(TextBox_IP.Text), 61695, null, null);
             bool success = result.AsyncWaitHandle.WaitOne(1000, true);
-            Status.Text = FillText(69); //Provádím připojení k: 
+            Status.Text = FillText(TextsID.Connecting_TEXT); //Provádím připojení k: 
             byte[] Readbuff;
             byte[] Sendbuff = new byte[47];
             Random rnd = new Random();
@@ -196,7 +196,7 @@ namespace LARA_Configurator
             {
                 sck.Close();
                 ELAN_Disconnected();
-                Status.Text = FillText(75); //Kontaktuji LARA jednotku...
+                Status.Text = FillText(TextsID.ERR_COMM_TEXT); //Kontaktuji LARA jednotku...
                 return 1;
             }
             //ID PACKET HEADER 8B
@@ -209,7 +209,7 @@ namespace LARA_Configurator
             Sendbuff[6] = 45;
             //META ATRIBUTES
             Sendbuff[7] = Convert.ToByte("10000001", 2); //Basic read access
-            Sendbuff[8] = (byte)0xC0; //192
+            Sendbuff[8] = (byte)MsgTypes.PDT;
                                       //PAYLOAD
             Sendbuff[9] = 16;
             Sendbuff[10] = length; //DATA
@@ -238,14 +238,14 @@ namespace LARA_Configurator
                     {
                         Status.Text = jazyky.SUCCESFULLY_LOADED[jazyky.ActualLanguage]; //Načteno...       
                         Nastaveni_tab.Enabled = true;
-                        Prihlaseni_label.Text = FillText(92) + ": " + FillText(28);
+                        Prihlaseni_label.Text = FillText(TextsID.Prihlaseni_label_TEXT) + ": " + FillText(TextsID.Prihlaseni_OK_TEXT);
                         HelpLogin = 1;
                         Prihlaseni_label.ForeColor = Color.Green;
                         StationList.Enabled = true;
                     }
                     else
                     {
-                        Status.Text = FillText(75);
+                        Status.Text = FillText(TextsID.ERR_COMM_TEXT);
                         ELAN_Disconnected();
                         StationList.Enabled = false;
                         try { sck.Shutdown(SocketShutdown.Both); sck.Close(); }
@@ -259,7 +259,7 @@ namespace LARA_Configurator
                 {
                     login_box.BackColor = Color.LightCoral;
                     password_box.BackColor = Color.LightCoral;
-                    Prihlaseni_label.Text = FillText(92) + ": " + FillText(29);
+                    Prihlaseni_label.Text = FillText(TextsID.Prihlaseni_label_TEXT) + ": " + FillText(TextsID.Prihlaseni_Fail_TEXT);
                     HelpLogin = 2;
                     Prihlaseni_label.ForeColor = Color.Red;
                     try { sck.Shutdown(SocketShutdown.Both); sck.Close(); }
@@ -269,7 +269,7 @@ namespace LARA_Configurator
             }
             catch
             {
-                Status.Text = FillText(75);
+                Status.Text = FillText(TextsID.ERR_COMM_TEXT);
                 ELAN_Disconnected();
                 try { sck.Shutdown(SocketShutdown.Both); sck.Close(); }
                 catch { }
@@ -288,7 +288,7 @@ namespace LARA_Configurator
             Socket sck = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
             IAsyncResult result = sck.BeginConnect(IPAddress.Parse(TextBox_IP.Text), 61695, null, null);
             bool success = result.AsyncWaitHandle.WaitOne(1000, true);
-            Status.Text = FillText(69); //Provádím připojení k: 
+            Status.Text = FillText(TextsID.Connecting_TEXT); //Provádím připojení k: 
             byte[] Readbuff;
             byte[] Sendbuff = new byte[47];
             Random rnd = new Random();
@@ -298,7 +298,7 @@ namespace LARA_Configurator
             {
                 sck.Close();
                 ELAN_Disconnected();
-                Status.Text = FillText(75); //Kontaktuji LARA jednotku...
+                Status.Text = FillText(TextsID.ERR_COMM_TEXT); //Kontaktuji LARA jednotku...
                 return 1;
             }
             //ID PACKET HEADER 8B
@@ -311,7 +311,7 @@ namespace LARA_Configurator
             Sendbuff[6] = 45;
             //META ATRIBUTES
             Sendbuff[7] = Convert.ToByte("10000001", 2); //Basic read access
-            Sendbuff[8] = (byte)0xC0; //192
+            Sendbuff[8] = (byte)MsgTypes.PDT;
             if (page == 0) Sendbuff[9] = 6;
             if (page == 1) Sendbuff[9] = 12;
             Sendbuff[10] = length; //DATA
@@ -340,14 +340,14 @@ namespace LARA_Configurator
                     {
                         Status.Text = jazyky.SUCCESFULLY_LOADED[jazyky.ActualLanguage]; //Načteno...       
                         Nastaveni_tab.Enabled = true;
-                        Prihlaseni_label.Text = FillText(92) + ": " + FillText(28);
+                        Prihlaseni_label.Text = FillText(TextsID.Prihlaseni_label_TEXT) + ": " + FillText(TextsID.Prihlaseni_OK_TEXT);
                         HelpLogin = 1;
                         Prihlaseni_label.ForeColor = Color.Green;
                         StationList.Enabled = true;
                     }
                     else
                     {
-                        Status.Text = FillText(75);
+                        Status.Text = FillText(TextsID.ERR_COMM_TEXT);
                         ELAN_Disconnected();
                         StationList.Enabled = false;
                         try { sck.Shutdown(SocketShutdown.Both); sck.Close(); }
@@ -361,7 +361,7 @@ namespace LARA_Configurator
                 {
                     login_box.BackColor = Color.LightCoral;
                     password_box.BackColor = Color.LightCoral;
-                    Prihlaseni_label.Text = FillText(92) + ": " + FillText(29);
+                    Prihlaseni_label.Text = FillText(TextsID.Prihlaseni_label_TEXT) + ": " + FillText(TextsID.Prihlaseni_Fail_TEXT);
                     HelpLogin = 2;
                     Prihlaseni_label.ForeColor = Color.Red;
                     try { sck.Shutdown(SocketShutdown.Both); sck.Close(); }
@@ -371,7 +371,7 @@ namespace LARA_Configurator
             }
             catch
             {
-                Status.Text = FillText(75);
+                Status.Text = FillText(TextsID.ERR_COMM_TEXT);
                 ELAN_Disconnected();
                 try { sck.Shutdown(SocketShutdown.Both); sck.Close(); }
                 catch { }
@@ -391,7 +391,7 @@ namespace LARA_Configurator
             Socket sck = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
             IAsyncResult result = sck.BeginConnect(IPAddress.Parse(TextBox_IP.Text), 61695, null, null);
             bool success = result.AsyncWaitHandle.WaitOne(1000, true);
-            Status.Text = FillText(69); //Provádím připojení k: 
+            Status.Text = FillText(TextsID.Connecting_TEXT); //Provádím připojení k: 
             byte[] Readbuff;
             byte[] Sendbuff = new byte[45];
             Random rnd = new Random();
@@ -403,7 +403,7 @@ namespace LARA_Configurator
             {
                 sck.Close();
                 ELAN_Disconnected();
-                Status.Text = FillText(75); //Kontaktuji LARA jednotku...
+                Status.Text = FillText(TextsID.ERR_COMM_TEXT); //Kontaktuji LARA jednotku...
                 return 1;  
             }
             //ID PACKET HEADER 8B
@@ -416,7 +416,7 @@ namespace LARA_Configurator
             Sendbuff[6] = 45;
             //META ATRIBUTES
             Sendbuff[7] = Convert.ToByte("10000001", 2); //Basic read access
-            Sendbuff[8] = (byte)0xC0; //192
+            Sendbuff[8] = (byte)MsgTypes.PDT;
             Sendbuff[9] = 2; //(Obj)DEVICE_ALIAS
             Sendbuff[10] = length; //DATA
             i = (UInt16)0;
@@ -443,13 +443,13 @@ namespace LARA_Configurator
                     {
                         Status.Text = FillText(84); //Načteno...       
                         Nastaveni_tab.Enabled = true;
-                        Prihlaseni_label.Text = FillText(92) + ": " + FillText(28);
+                        Prihlaseni_label.Text = FillText(TextsID.Prihlaseni_label_TEXT) + ": " + FillText(TextsID.Prihlaseni_OK_TEXT);
                         HelpLogin = 1;
                         Prihlaseni_label.ForeColor = Color.Green;
                     }
                     else
                     {
-                        Status.Text = FillText(75);
+                        Status.Text = FillText(TextsID.ERR_COMM_TEXT);
                         ELAN_Disconnected();
                         try { sck.Shutdown(SocketShutdown.Both); sck.Close(); }
                         catch { }
@@ -462,7 +462,7 @@ namespace LARA_Configurator
                 {
                     login_box.BackColor = Color.LightCoral;
                     password_box.BackColor = Color.LightCoral;
-                    Prihlaseni_label.Text = FillText(92) + ": " + FillText(29);
+                    Prihlaseni_label.Text = FillText(TextsID.Prihlaseni_label_TEXT) + ": " + FillText(TextsID.Prihlaseni_Fail_TEXT);
                     HelpLogin = 2;
                     Prihlaseni_label.ForeColor = Color.Red;
                     try { sck.Shutdown(SocketShutdown.Both); sck.Close(); }
@@ -472,7 +472,7 @@ namespace LARA_Configurator
             }
             catch
             {
-                Status.Text = FillText(75);
+                Status.Text = FillText(TextsID.ERR_COMM_TEXT);
                 ELAN_Disconnected();
                 try { sck.Shutdown(SocketShutdown.Both); sck.Close(); }
                 catch { }
@@ -530,7 +530,7 @@ namespace LARA_Configurator
                     UInt32 verA = FWver / 10000;
                     if ((verB != verzeB) || (verA != verzeA))
                     {
-                        MessageBox.Show(FillText(73) + verA.ToString() + "." + verB.ToString() + ".xxx!",FillText(57), MessageBoxButtons.OK, MessageBoxIcon.Error);   
+                        MessageBox.Show(FillText(73) + verA.ToString() + "." + verB.ToString() + ".xxx!",FillText(TextsID.ERROR_TEXT), MessageBoxButtons.OK, MessageBoxIcon.Error);   
                         ELAN_Disconnected();
                         try { sck.Shutdown(SocketShutdown.Both); sck.Close(); }
                         catch { }
@@ -549,7 +549,7 @@ namespace LARA_Configurator
             }
             catch
             {
-                Status.Text = FillText(75);
+                Status.Text = FillText(TextsID.ERR_COMM_TEXT);
                 ELAN_Disconnected();
             }
 
@@ -595,7 +595,7 @@ namespace LARA_Configurator
             Socket sck = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
             IAsyncResult result = sck.BeginConnect(IPAddress.Parse(TextBox_IP.Text), 61695, null, null);
             bool success = result.AsyncWaitHandle.WaitOne(1000, true);
-            Status.Text = FillText(69); //Provádím připojení k: 
+            Status.Text = FillText(TextsID.Connecting_TEXT); //Provádím připojení k: 
             byte[] Readbuff;
             byte[] Sendbuff = new byte[51];
             Random rnd = new Random();
@@ -604,7 +604,7 @@ namespace LARA_Configurator
             {
                 sck.Close();
                 ELAN_Disconnected();
-                Status.Text = FillText(75); //Kontaktuji LARA jednotku...
+                Status.Text = FillText(TextsID.ERR_COMM_TEXT); //Kontaktuji LARA jednotku...
                 return;
             }
             //ID PACKET HEADER 8B
@@ -617,7 +617,7 @@ namespace LARA_Configurator
             Sendbuff[6] = 47;
             //META ATRIBUTES
             Sendbuff[7] = Convert.ToByte("10000001", 2); //File set
-            Sendbuff[8] = 0xC0; //192
+            Sendbuff[8] = (byte)MsgTypes.PDT;
             //PAYLOAD
             Sendbuff[9] = 0;
             Sendbuff[10] = length; //DATA
@@ -649,11 +649,11 @@ namespace LARA_Configurator
                     if (Readbuff[7] == 0 & Readbuff[8] == 193 & Readbuff[9] == 1 & Readbuff[10] == 0) //File set ACK   
                     {
                         Status.Text = FillText(82);
-                        Prihlaseni_label.Text = FillText(92) + ": " + FillText(28);
+                        Prihlaseni_label.Text = FillText(TextsID.Prihlaseni_label_TEXT) + ": " + FillText(TextsID.Prihlaseni_OK_TEXT);
                         HelpLogin = 1;
                         login_box.BackColor = SystemColors.Window;
                         password_box.BackColor = SystemColors.Window;
-                        Prihlaseni_label.Text = FillText(92) + ": " + FillText(28);
+                        Prihlaseni_label.Text = FillText(TextsID.Prihlaseni_label_TEXT) + ": " + FillText(TextsID.Prihlaseni_OK_TEXT);
                         Prihlaseni_label.ForeColor = Color.Green;
 
                     }
@@ -661,26 +661,26 @@ namespace LARA_Configurator
                     {
                         login_box.BackColor = Color.LightCoral;
                         password_box.BackColor = Color.LightCoral;
-                        Prihlaseni_label.Text = FillText(92) + ": " + FillText(29);
+                        Prihlaseni_label.Text = FillText(TextsID.Prihlaseni_label_TEXT) + ": " + FillText(TextsID.Prihlaseni_Fail_TEXT);
                         HelpLogin = 2;
                         Prihlaseni_label.ForeColor = Color.Red;
-                        MessageBox.Show(FillText(78), FillText(57), MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                        MessageBox.Show(FillText(TextsID.Err_Password_TEXT), FillText(TextsID.ERROR_TEXT), MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     }
                     else
                     {
-                        Status.Text = FillText(75);
+                        Status.Text = FillText(TextsID.ERR_COMM_TEXT);
                         ELAN_Disconnected();
                     }
                 }
                 else
                 {
-                    Status.Text = FillText(75);
+                    Status.Text = FillText(TextsID.ERR_COMM_TEXT);
                     ELAN_Disconnected();
                 }
             }
             catch
             {
-                Status.Text = FillText(75);
+                Status.Text = FillText(TextsID.ERR_COMM_TEXT);
                 ELAN_Disconnected();
             }
 
@@ -736,7 +736,7 @@ namespace LARA_Configurator
                     }
                     else
                     {
-                        MessageBox.Show(FillText(75), FillText(72), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                        MessageBox.Show(FillText(TextsID.ERR_COMM_TEXT), FillText(72), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                         Ulozit_button.Enabled = false;
                     }
                 }

@@ -26,7 +26,7 @@ namespace LARA_Configurator
 			// Waits at most 1000 ms for the connect. On timeout success is false and the socket is
 			// closed below.
 			bool success = result.AsyncWaitHandle.WaitOne(1000, true);
-			Status.Text = FillText(69);
+			Status.Text = FillText(TextsID.Connecting_TEXT);
 
 			
 
@@ -40,7 +40,7 @@ namespace LARA_Configurator
 				socket.Close();
 				ELAN_Disconnected();
 				
-				Status.Text = FillText(75);
+				Status.Text = FillText(TextsID.ERR_COMM_TEXT);
 				return 1;
 			}
 
@@ -56,7 +56,7 @@ namespace LARA_Configurator
 			packet[5] = MyID1++;
 			packet[6] = 0x8c;
 			packet[7] = Convert.ToByte("10000001", 2);
-			packet[8] = 0xc0;
+			packet[8] = (byte)MsgTypes.PDT;
 			packet[9] = 0x04;
 			packet[10] = type;
 
@@ -113,11 +113,11 @@ namespace LARA_Configurator
 					if (bytes[7] == 0x00 && bytes[8] == 0xc1 && bytes[9] == 0x05 && bytes[10] == 0x00)
 					{
 						Status.Text = FillText(82);
-						Prihlaseni_label.Text = FillText(92) + ": " + FillText(28);
+						Prihlaseni_label.Text = FillText(TextsID.Prihlaseni_label_TEXT) + ": " + FillText(TextsID.Prihlaseni_OK_TEXT);
 						HelpLogin = 1;
 						login_box.BackColor = System.Drawing.SystemColors.Window;
 						password_box.BackColor = System.Drawing.SystemColors.Window;
-						Prihlaseni_label.Text = FillText(92) + ": " + FillText(28);
+						Prihlaseni_label.Text = FillText(TextsID.Prihlaseni_label_TEXT) + ": " + FillText(TextsID.Prihlaseni_OK_TEXT);
 						Prihlaseni_label.ForeColor = System.Drawing.Color.Green;
 					}
 					else if (bytes[7] == 0x00 && bytes[8] == 0xc1 && bytes[9] == 0x05 && bytes[10] == 0x01)
@@ -127,7 +127,7 @@ namespace LARA_Configurator
 						// credentials.
 						login_box.BackColor = System.Drawing.Color.LightCoral;
 						password_box.BackColor = System.Drawing.Color.LightCoral;
-						Prihlaseni_label.Text = FillText(92) + ": " + FillText(29);
+						Prihlaseni_label.Text = FillText(TextsID.Prihlaseni_label_TEXT) + ": " + FillText(TextsID.Prihlaseni_Fail_TEXT);
 						HelpLogin = 2;
 						Prihlaseni_label.ForeColor = System.Drawing.Color.Red;
 						try
@@ -140,7 +140,7 @@ namespace LARA_Configurator
 					}
 					else
 					{
-						Status.Text = FillText(75);
+						Status.Text = FillText(TextsID.ERR_COMM_TEXT);
 						ELAN_Disconnected();
 						try
 						{
@@ -154,7 +154,7 @@ namespace LARA_Configurator
 				}
 				else																				     // chybný příjem
 				{
-					Status.Text = FillText(75);
+					Status.Text = FillText(TextsID.ERR_COMM_TEXT);
 					ELAN_Disconnected();
 					try
 					{
@@ -169,7 +169,7 @@ namespace LARA_Configurator
 
 			catch
 			{
-				Status.Text = FillText(75);
+				Status.Text = FillText(TextsID.ERR_COMM_TEXT);
 				ELAN_Disconnected();
 				try
 				{
@@ -270,7 +270,7 @@ namespace LARA_Configurator
 								}
 								else
 								{
-									MessageBox.Show(FillText(75), FillText(72), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+									MessageBox.Show(FillText(TextsID.ERR_COMM_TEXT), FillText(72), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 								}
 							}
 						}

@@ -1,8 +1,7 @@
 namespace LARA_Configurator
 {
     /// <summary>
-    /// Indexes into Form1.Jazyky for FillText, the same ones that the other request methods pass
-    /// as literals.
+    /// Indexes into Form1.Jazyky for FillText.
     /// </summary>
     public static class TextsID
     {

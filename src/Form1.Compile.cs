@@ -249,15 +249,15 @@ namespace LARA_Configurator
             // mask 0x01 sets, and likewise positions 0x01 and 0x02 match masks 0x02 and 0x04.
             // Controll_Bit_01 keeps slim server in bit 0, letnicas in bit 1 and intercom in bit 2.
             // Its other bits are left untouched.
-            if (slim_server_active.Checked == true) Nastaveni.Controll_Bit_01 = (byte)(Nastaveni.Controll_Bit_01 | (byte)(0x01)); else Nastaveni.Controll_Bit_01 = (byte)(ZeroBit(Nastaveni.Controll_Bit_01, 0x00));
-            if (letnicas.Checked == true) Nastaveni.Controll_Bit_01 = (byte)(Nastaveni.Controll_Bit_01 | (byte)(0x02)); else Nastaveni.Controll_Bit_01 = (byte)(ZeroBit(Nastaveni.Controll_Bit_01, 0x01));
-            if (intercom_active.Checked == true) Nastaveni.Controll_Bit_01 = (byte)(Nastaveni.Controll_Bit_01 | (byte)(0x04)); else Nastaveni.Controll_Bit_01 = (byte)(ZeroBit(Nastaveni.Controll_Bit_01, 0x02));
+            if (slim_server_active.Checked == true) Nastaveni.Controll_Bit_01 = (byte)(Nastaveni.Controll_Bit_01 | 0x01); else Nastaveni.Controll_Bit_01 = (byte)(ZeroBit(Nastaveni.Controll_Bit_01, 0x00));
+            if (letnicas.Checked == true) Nastaveni.Controll_Bit_01 = (byte)(Nastaveni.Controll_Bit_01 | 0x02); else Nastaveni.Controll_Bit_01 = (byte)(ZeroBit(Nastaveni.Controll_Bit_01, 0x01));
+            if (intercom_active.Checked == true) Nastaveni.Controll_Bit_01 = (byte)(Nastaveni.Controll_Bit_01 | 0x04); else Nastaveni.Controll_Bit_01 = (byte)(ZeroBit(Nastaveni.Controll_Bit_01, 0x02));
             // Screen saver disabling is bit 5 of Controll_Bit_02, with mask 0x20 and position
             // 0x05.
-            if (DisableScreenSaver.Checked == true) Nastaveni.Controll_Bit_02 = (byte)(Nastaveni.Controll_Bit_02 | (byte)(0x20)); else Nastaveni.Controll_Bit_02 = (byte)(ZeroBit(Nastaveni.Controll_Bit_02, 0x05));
+            if (DisableScreenSaver.Checked == true) Nastaveni.Controll_Bit_02 = (byte)(Nastaveni.Controll_Bit_02 | 0x20); else Nastaveni.Controll_Bit_02 = (byte)(ZeroBit(Nastaveni.Controll_Bit_02, 0x05));
             // This flag is inverted compared with the others. DHCP clears bit 3 and static
             // addressing sets it (mask 0x08, position 3).
-            if (DHCP_button.Checked == true) Nastaveni.Controll_Bit_02 = (byte)(ZeroBit(Nastaveni.Controll_Bit_02, 0x03)); else Nastaveni.Controll_Bit_02 = (byte)(Nastaveni.Controll_Bit_02 | (byte)(0x08)); 
+            if (DHCP_button.Checked == true) Nastaveni.Controll_Bit_02 = (byte)(ZeroBit(Nastaveni.Controll_Bit_02, 0x03)); else Nastaveni.Controll_Bit_02 = (byte)(Nastaveni.Controll_Bit_02 | 0x08); 
             //timeZone
             if (pasmo.SelectedIndex == 0) Nastaveni.UTC = 0x00;
             else if (pasmo.SelectedIndex == 1) Nastaveni.UTC = 0x02;

@@ -18,8 +18,8 @@ namespace LARA_Configurator
         {
             long len = 0;
             aktualizace_button.Enabled = false;
-            OpenFile.Filter = jazyky.LARA_FW_UPDATE[(int)jazyky.ActualLanguage];
-            OpenFile.Title = jazyky.SELECT_FILE[(int)jazyky.ActualLanguage];
+            OpenFile.Filter = jazyky.LARA_FW_UPDATE[jazyky.ActualLanguage];
+            OpenFile.Title = jazyky.SELECT_FILE[jazyky.ActualLanguage];
             if (OpenFile.ShowDialog() == DialogResult.OK)
             {
                 FileStream file = new FileStream(OpenFile.FileName, FileMode.Open, FileAccess.Read);
@@ -38,7 +38,7 @@ namespace LARA_Configurator
                     if (AKTUALIZACE.SizeOfFW % AKTUALIZACE.PacketLen != 0)
                         AKTUALIZACE.NumOfPackets++;
                     progressBar1.Value = 0;
-                    fwstav_label.Text = jazyky.STATUS_READY[(int)jazyky.ActualLanguage];
+                    fwstav_label.Text = jazyky.STATUS_READY[jazyky.ActualLanguage];
                     AKTUALIZACE.Status = 0;
 
                     // The size window is checked before anything is read. Only files whose len
@@ -46,7 +46,7 @@ namespace LARA_Configurator
                     // without reading.
                     if (len < 100000 || len > 600000)
                     {
-                        Informace.Text = jazyky.THIS_IS_NOT[(int)jazyky.ActualLanguage];
+                        Informace.Text = jazyky.THIS_IS_NOT[jazyky.ActualLanguage];
                         Informace.ForeColor = Color.Red;
                         aktualizace_button.Enabled = false;
                         velikost_label.Text = "Velikost: ";
@@ -75,7 +75,7 @@ namespace LARA_Configurator
                         // marker bytes. The update button is enabled only when all three pass.
                         if (AKTUALIZACE.SizeOfFW != AKTUALIZACE.SizeOfFWfromFile)
                         {
-                            Informace.Text = jazyky.THIS_IS_NOT[(int)jazyky.ActualLanguage];
+                            Informace.Text = jazyky.THIS_IS_NOT[jazyky.ActualLanguage];
                             Informace.ForeColor = Color.Red;
                             aktualizace_button.Enabled = false;
                             velikost_label.Text = "Velikost: ";
@@ -84,7 +84,7 @@ namespace LARA_Configurator
                         }
                         else if (AKTUALIZACE.CRC != AKTUALIZACE.CRCfromFile)
                         {
-                            Informace.Text = jazyky.THIS_IS_NOT[(int)jazyky.ActualLanguage];
+                            Informace.Text = jazyky.THIS_IS_NOT[jazyky.ActualLanguage];
                             Informace.ForeColor = Color.Red;
                             aktualizace_button.Enabled = false;
                             velikost_label.Text = "Velikost: ";
@@ -93,7 +93,7 @@ namespace LARA_Configurator
                         }
                         else if (FwBuffer[0] != 0xCC || FwBuffer[1] != 0xCC || FwBuffer[2] != 0xCC || FwBuffer[3] != 0xCC)
                         {
-                            Informace.Text = jazyky.THIS_IS_NOT[(int)jazyky.ActualLanguage];
+                            Informace.Text = jazyky.THIS_IS_NOT[jazyky.ActualLanguage];
                             Informace.ForeColor = Color.Red;
                             aktualizace_button.Enabled = false;
                             velikost_label.Text = "Velikost: ";
@@ -104,7 +104,7 @@ namespace LARA_Configurator
                         {
                             // The build number is padded to three digits, so major 1, minor 2 and
                             // build 7 show as "v1.2.007".
-                            Informace.Text = jazyky.INFORMATIONS[(int)jazyky.ActualLanguage] + " v" + version_maj + "." + version_min + "." + version_build.ToString("D3");
+                            Informace.Text = jazyky.INFORMATIONS[jazyky.ActualLanguage] + " v" + version_maj + "." + version_min + "." + version_build.ToString("D3");
                             Informace.ForeColor = Color.Green;
                             aktualizace_button.Enabled = true;
                             AKTUALIZACE.UpdateEnabled = true;
@@ -116,7 +116,7 @@ namespace LARA_Configurator
                 }
                 catch
                 {
-                    Informace.Text = jazyky.THIS_IS_NOT[(int)jazyky.ActualLanguage];
+                    Informace.Text = jazyky.THIS_IS_NOT[jazyky.ActualLanguage];
                     Informace.ForeColor = Color.Red;
                     aktualizace_button.Enabled = false;
                     velikost_label.Text = "Velikost: ";
@@ -144,7 +144,7 @@ namespace LARA_Configurator
         {
             byte silent = 0;
             if (silent_check.Checked) silent = 1;
-            fwstav_label.Text = jazyky.STATUS_SENDING[(int)jazyky.ActualLanguage];
+            fwstav_label.Text = jazyky.STATUS_SENDING[jazyky.ActualLanguage];
             progressBar1.Minimum = 0;
             // The maximum has to match the offset used in SetStatus. Otherwise the last packet
             // would set a value outside the bar's range.
@@ -153,11 +153,11 @@ namespace LARA_Configurator
             int status = TCPComm.SendFwPacket(TextBox_IP.Text, FwBuffer, AKTUALIZACE.SizeOfFW, AKTUALIZACE.NumOfPackets, AKTUALIZACE.CRC, login_box.Text, password_box.Text, silent);
             if (status == 0)
             {
-                Status.Text = jazyky.ALL_DONE[(int)jazyky.ActualLanguage];
-                fwstav_label.Text = jazyky.STATUS_SENT[(int)jazyky.ActualLanguage];
+                Status.Text = jazyky.ALL_DONE[jazyky.ActualLanguage];
+                fwstav_label.Text = jazyky.STATUS_SENT[jazyky.ActualLanguage];
             }
             else
-                Status.Text = jazyky.ERROR[(int)jazyky.ActualLanguage];
+                Status.Text = jazyky.ERROR[jazyky.ActualLanguage];
 
         }
 
@@ -211,7 +211,7 @@ namespace LARA_Configurator
         }
         private void nerozpoznano()
         {
-            MessageBox.Show(jazyky.ADDRESS_WAS_NOT[(int)jazyky.ActualLanguage], jazyky.ERROR[(int)jazyky.ActualLanguage]);
+            MessageBox.Show(jazyky.ADDRESS_WAS_NOT[jazyky.ActualLanguage], jazyky.ERROR[jazyky.ActualLanguage]);
             StationFileBox.Text = "";
             StationPortBox.Text = "";
             StationUrlBox.Text = "";
@@ -268,7 +268,7 @@ namespace LARA_Configurator
                 catch
                 {
                     if (reader != null) reader.Close();
-                    MessageBox.Show(jazyky.ADDRESS_ERROR[(int)jazyky.ActualLanguage], jazyky.ERROR[(int)jazyky.ActualLanguage]);
+                    MessageBox.Show(jazyky.ADDRESS_ERROR[jazyky.ActualLanguage], jazyky.ERROR[jazyky.ActualLanguage]);
                     nerozpoznano();
                     return;
                 }
@@ -548,7 +548,7 @@ namespace LARA_Configurator
                             }
                             for (i = 0; i < 6; i++)
                             {
-                                LaraDevices[RxCount].MAC[i] = (byte)received[36 + i];
+                                LaraDevices[RxCount].MAC[i] = received[36 + i];
                             }
                             RxCount++;
                             // This flag is what CheckRxPackets reports, and SetRxPacketNull clears
@@ -742,11 +742,11 @@ namespace LARA_Configurator
                     try
                     {
                         ExportStationList(file_name);
-                        MessageBox.Show(jazyky.THE_LIST_OF_STATIONS[(int)jazyky.ActualLanguage], jazyky.STATION_LIST_EXPORT[(int)jazyky.ActualLanguage], MessageBoxButtons.OK, MessageBoxIcon.Information);
+                        MessageBox.Show(jazyky.THE_LIST_OF_STATIONS[jazyky.ActualLanguage], jazyky.STATION_LIST_EXPORT[jazyky.ActualLanguage], MessageBoxButtons.OK, MessageBoxIcon.Information);
                     }
                     catch
                     {
-                        MessageBox.Show(jazyky.EXPORT_ERROR[(int)jazyky.ActualLanguage], jazyky.ERROR[(int)jazyky.ActualLanguage], MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        MessageBox.Show(jazyky.EXPORT_ERROR[jazyky.ActualLanguage], jazyky.ERROR[jazyky.ActualLanguage], MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
                 }
             }
@@ -913,9 +913,9 @@ namespace LARA_Configurator
                 int stations = ImportStationList(openFileDialog1.FileName);
                 // A count of zero is reported as an error, and that includes an empty file.
                 if (stations != 0)
-                    MessageBox.Show(jazyky.THE_LIST_OF_STATIONS2[(int)jazyky.ActualLanguage] + jazyky.WAS_IMPORTED[(int)jazyky.ActualLanguage] + stations.ToString() + jazyky.STATIONS[(int)jazyky.ActualLanguage] + jazyky.NOW[(int)jazyky.ActualLanguage], jazyky.STATION_LIST_IMPORT[(int)jazyky.ActualLanguage], MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    MessageBox.Show(jazyky.THE_LIST_OF_STATIONS2[jazyky.ActualLanguage] + jazyky.WAS_IMPORTED[jazyky.ActualLanguage] + stations.ToString() + jazyky.STATIONS[jazyky.ActualLanguage] + jazyky.NOW[jazyky.ActualLanguage], jazyky.STATION_LIST_IMPORT[jazyky.ActualLanguage], MessageBoxButtons.OK, MessageBoxIcon.Information);
                 else
-                    MessageBox.Show(jazyky.IMPORT_ERROR[(int)jazyky.ActualLanguage], jazyky.STATION_LIST_IMPORT[(int)jazyky.ActualLanguage], MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show(jazyky.IMPORT_ERROR[jazyky.ActualLanguage], jazyky.STATION_LIST_IMPORT[jazyky.ActualLanguage], MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
@@ -923,11 +923,11 @@ namespace LARA_Configurator
         {
             // Any index other than 0 or 1 falls back to Czech.
             if (LanguageBox.SelectedIndex == 0)
-                jazyky.ActualLanguage = (byte)jazyky.LANG.ENGLISH;
+                jazyky.ActualLanguage = jazyky.LANG.ENGLISH;
             else if (LanguageBox.SelectedIndex == 1)
-                jazyky.ActualLanguage = (byte)jazyky.LANG.CZECH;
+                jazyky.ActualLanguage = jazyky.LANG.CZECH;
             else
-                jazyky.ActualLanguage = (byte)jazyky.LANG.CZECH;
+                jazyky.ActualLanguage = jazyky.LANG.CZECH;
             SetLanguage();
         }
 

@@ -30,7 +30,7 @@ namespace LARA_Configurator
             if (0xFF == sdata[0] && 0xFA == sdata[1] && 0xFA == sdata[2] && 0xFF == sdata[3])
             {
                 // HDR
-                if (0xc1 == sdata[(8)] && 0x7 == sdata[(9)])
+                if (0xc1 == sdata[8] && 0x7 == sdata[9])
                 {
                     byte j1;
 
@@ -42,8 +42,8 @@ namespace LARA_Configurator
                     // The status byte at 11 picks the half of the list being loaded. 0 fills slots
                     // 0 to 19, and 1 fills the same number of slots shifted up by 20. The full list
                     // therefore takes two replies.
-                    j = (UInt16)sdata[(11)];//status
-                    Stations.Count = sdata[(12)];
+                    j = sdata[11];//status
+                    Stations.Count = sdata[12];
 
                     if (j == 0)
                     {
@@ -63,7 +63,7 @@ namespace LARA_Configurator
 
                             for (j1 = 0; j1 < 4; j1++)
                             {
-                                Stations.IP[i, j1] = (byte)sdata[47 + j1 + LenStat * i];
+                                Stations.IP[i, j1] = sdata[47 + j1 + LenStat * i];
                             }
 
                             // The port is sent big-endian, high byte first. For example, bytes
@@ -89,7 +89,7 @@ namespace LARA_Configurator
 
                             for (j1 = 0; j1 < 4; j1++)
                             {
-                                Stations.IP[i + 20, j1] = (byte)sdata[47 + j1 + LenStat * i];
+                                Stations.IP[i + 20, j1] = sdata[47 + j1 + LenStat * i];
                             }
 
                             Stations.Port[i + 20] = (UInt16)((sdata[51 + LenStat * i] << 8) | sdata[52 + LenStat * i]);
@@ -126,12 +126,12 @@ namespace LARA_Configurator
             if (0xFF == sdata[0] && 0xFA == sdata[1] && 0xFA == sdata[2] && 0xFF == sdata[3])
             {
                 // HDR
-                if (0xc1 == sdata[(8)] && 0x11 == sdata[(9)])
+                if (0xc1 == sdata[8] && 0x11 == sdata[9])
                 {
                     byte j1;
 
 
-                    LenStat = (UInt16)18; // delka stanice
+                    LenStat = 18; // delka stanice
                     for (i = 0; i < 8; i++)
                     {
                         for (j1 = 0; j1 < MAX_LEN_STAT_NAME + 1; j1++)
@@ -141,10 +141,10 @@ namespace LARA_Configurator
 
                         for (j1 = 0; j1 < 4; j1++)
                         {
-                            Intercom.IP[i, j1] = (byte)sdata[24 + j1 + LenStat * i];
+                            Intercom.IP[i, j1] = sdata[24 + j1 + LenStat * i];
                         }
 
-                        Intercom.Status[i] = (byte)sdata[28 + LenStat * i];
+                        Intercom.Status[i] = sdata[28 + LenStat * i];
 
                     }
                     // LoadInt is held at 1 while the controls are filled and cleared afterwards.

@@ -26,7 +26,7 @@ namespace LARA_Configurator
         {
             UInt16 i;
             Int32 j;
-            byte length = (byte)17;
+            byte length = 17;
             Socket sck = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
             IAsyncResult result = sck.BeginConnect(IPAddress.Parse(TextBox_IP.Text), 61695, null, null);
             bool success = result.AsyncWaitHandle.WaitOne(1000, true);
@@ -54,15 +54,13 @@ namespace LARA_Configurator
             Sendbuff[7] = Convert.ToByte("10000001", 2); //File set
             Sendbuff[8] = (byte)MsgTypes.PDT;
             //PAYLOAD
-            Sendbuff[9] = (byte)8;
+            Sendbuff[9] = 8;
             Sendbuff[10] = length; //DATA
-            i = (UInt16)0;
-            for (; i < login_box.Text.ToCharArray().Length; i++)
+            for (i = 0; i < login_box.Text.ToCharArray().Length; i++)
             {
                 Sendbuff[i + 11] = (byte)login_box.Text.ToCharArray()[i];
             }
-            i = (UInt16)0;
-            for (; i < password_box.Text.ToCharArray().Length; i++)
+            for (i = 0; i < password_box.Text.ToCharArray().Length; i++)
             {
                 Sendbuff[i + 28] = (byte)password_box.Text.ToCharArray()[i];
             }
@@ -71,44 +69,36 @@ namespace LARA_Configurator
             Sendbuff[46] = (byte)STATIONS.Count;
             if (page == 0)
             {
-                i = (UInt16)0;
-                for (; i < 20; i++)
+                for (i = 0; i < 20; i++)
                 {
-                    j = 0;
-                    for (; j < (MAX_LEN_STAT_NAME + 1); j++)
+                    for (j = 0; j < (MAX_LEN_STAT_NAME + 1); j++)
                         Sendbuff[47 + j + (LenStat * i)] = (byte)STATIONS.StatName[i,j];
 
-                    j = 0;
-                    for (; j < (MAX_LEN_STAT_FILE_NAME + 1); j++)
+                    for (j = 0; j < (MAX_LEN_STAT_FILE_NAME + 1); j++)
                         Sendbuff[60 + j + (LenStat * i)] = (byte)STATIONS.FileName[i,j];
 
-                    j = 0;
-                    for (; j < 4; j++)
-                        Sendbuff[81 + j + (LenStat * i)] = (byte)STATIONS.IP[i, j];
+                    for (j = 0; j < 4; j++)
+                        Sendbuff[81 + j + (LenStat * i)] = STATIONS.IP[i, j];
 
-                    Sendbuff[85 + 0 + (LenStat * i)] = (byte)(STATIONS.Port[i] >> 8);
-                    Sendbuff[86 + 0 + (LenStat * i)] = (byte)(STATIONS.Port[i]);
+                    Sendbuff[85 + (LenStat * i)] = (byte)(STATIONS.Port[i] >> 8);
+                    Sendbuff[86 + (LenStat * i)] = (byte)(STATIONS.Port[i]);
                 }
             }
             if (page == 1)
             {
-                i = (UInt16)0;
-                for (; i < 20; i++)
+                for (i = 0; i < 20; i++)
                 {
-                    j = 0;
-                    for (; j < (MAX_LEN_STAT_NAME + 1); j++)
+                    for (j = 0; j < (MAX_LEN_STAT_NAME + 1); j++)
                         Sendbuff[47 + j + (LenStat * i)] = (byte)STATIONS.StatName[i + 20, j];
 
-                    j = 0;
-                    for (; j < (MAX_LEN_STAT_FILE_NAME + 1); j++)
+                    for (j = 0; j < (MAX_LEN_STAT_FILE_NAME + 1); j++)
                         Sendbuff[60 + j + (LenStat * i)] = (byte)STATIONS.FileName[i + 20, j];
 
-                    j = 0;
-                    for (; j < 4; j++)
-                        Sendbuff[81 + j + (LenStat * i)] = (byte)STATIONS.IP[i + 20, j];
+                    for (j = 0; j < 4; j++)
+                        Sendbuff[81 + j + (LenStat * i)] = STATIONS.IP[i + 20, j];
 
-                    Sendbuff[85 + 0 + (LenStat * i)] = (byte)(STATIONS.Port[i + 20] >> 8);
-                    Sendbuff[86 + 0 + (LenStat * i)] = (byte)(STATIONS.Port[i + 20]);
+                    Sendbuff[85 + (LenStat * i)] = (byte)(STATIONS.Port[i + 20] >> 8);
+                    Sendbuff[86 + (LenStat * i)] = (byte)(STATIONS.Port[i + 20]);
                 }
             }
             
@@ -190,7 +180,7 @@ namespace LARA_Configurator
             byte[] Readbuff;
             byte[] Sendbuff = new byte[47];
             Random rnd = new Random();
-            byte length = (byte)17;
+            byte length = 17;
 
             if (!success)
             {
@@ -213,13 +203,11 @@ namespace LARA_Configurator
                                       //PAYLOAD
             Sendbuff[9] = 16;
             Sendbuff[10] = length; //DATA
-            i = (UInt16)0;
-            for (; i < login_box.Text.ToCharArray().Length; i++)
+            for (i = 0; i < login_box.Text.ToCharArray().Length; i++)
             {
                 Sendbuff[i + 11] = (byte)login_box.Text.ToCharArray()[i];
             }
-            i = (UInt16)0;
-            for (; i < password_box.Text.ToCharArray().Length; i++)
+            for (i = 0; i < password_box.Text.ToCharArray().Length; i++)
             {
                 Sendbuff[i + 28] = (byte)password_box.Text.ToCharArray()[i];
             }
@@ -292,7 +280,7 @@ namespace LARA_Configurator
             byte[] Readbuff;
             byte[] Sendbuff = new byte[47];
             Random rnd = new Random();
-            byte length = (byte)17;
+            byte length = 17;
 
             if (!success)
             {
@@ -315,13 +303,11 @@ namespace LARA_Configurator
             if (page == 0) Sendbuff[9] = 6;
             if (page == 1) Sendbuff[9] = 12;
             Sendbuff[10] = length; //DATA
-            i = (UInt16)0;
-            for (; i < login_box.Text.ToCharArray().Length; i++)
+            for (i = 0; i < login_box.Text.ToCharArray().Length; i++)
             {
                 Sendbuff[i + 11] = (byte)login_box.Text.ToCharArray()[i];
             }
-            i = (UInt16)0;
-            for (; i < password_box.Text.ToCharArray().Length; i++)
+            for (i = 0; i < password_box.Text.ToCharArray().Length; i++)
             {
                 Sendbuff[i + 28] = (byte)password_box.Text.ToCharArray()[i];
             }
@@ -395,7 +381,7 @@ namespace LARA_Configurator
             byte[] Readbuff;
             byte[] Sendbuff = new byte[45];
             Random rnd = new Random();
-            byte length = (byte)17;
+            byte length = 17;
 
             
             
@@ -419,13 +405,11 @@ namespace LARA_Configurator
             Sendbuff[8] = (byte)MsgTypes.PDT;
             Sendbuff[9] = 2; //(Obj)DEVICE_ALIAS
             Sendbuff[10] = length; //DATA
-            i = (UInt16)0;
-            for (; i < login_box.Text.ToCharArray().Length; i++)
+            for (i = 0; i < login_box.Text.ToCharArray().Length; i++)
             {
                 Sendbuff[i + 11] = (byte)login_box.Text.ToCharArray()[i];
             }
-            i = (UInt16)0;
-            for (; i < password_box.Text.ToCharArray().Length; i++)
+            for (i = 0; i < password_box.Text.ToCharArray().Length; i++)
             {
                 Sendbuff[i + 28] = (byte)password_box.Text.ToCharArray()[i];
             }
@@ -591,7 +575,7 @@ namespace LARA_Configurator
         private void SendRemoteControllPacket(byte Command, byte Atribute0)
         {
             UInt16 i;
-            byte length = (byte)17;
+            byte length = 17;
             Socket sck = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
             IAsyncResult result = sck.BeginConnect(IPAddress.Parse(TextBox_IP.Text), 61695, null, null);
             bool success = result.AsyncWaitHandle.WaitOne(1000, true);
@@ -621,13 +605,11 @@ namespace LARA_Configurator
             //PAYLOAD
             Sendbuff[9] = 0;
             Sendbuff[10] = length; //DATA
-            i = (UInt16)0;
-            for (; i < login_box.Text.ToCharArray().Length; i++)
+            for (i = 0; i < login_box.Text.ToCharArray().Length; i++)
             {
                 Sendbuff[i + 11] = (byte)login_box.Text.ToCharArray()[i];
             }
-            i = (UInt16)0;
-            for (; i < password_box.Text.ToCharArray().Length; i++)
+            for (i = 0; i < password_box.Text.ToCharArray().Length; i++)
             {
                 Sendbuff[i + 28] = (byte)password_box.Text.ToCharArray()[i];
             }

@@ -341,7 +341,7 @@ namespace LARA_Configurator
             if (string.IsNullOrWhiteSpace(StationNameBox.Text))
             {
                 StationNameBox.BackColor = Color.LightCoral;
-                MessageBox.Show(jazyky.ENTER_STATION_NAME[(int)jazyky.ActualLanguage], jazyky.ERROR[(int)jazyky.ActualLanguage], MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(jazyky.ENTER_STATION_NAME[jazyky.ActualLanguage], jazyky.ERROR[jazyky.ActualLanguage], MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return 1;
             }
             StationNameBox.BackColor = System.Drawing.SystemColors.Window;
@@ -350,7 +350,7 @@ namespace LARA_Configurator
             {
                 StationUrlBox.BackColor = Color.LightCoral;
 
-                MessageBox.Show(jazyky.INVALID_IP[(int)jazyky.ActualLanguage], jazyky.ERROR[(int)jazyky.ActualLanguage], MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(jazyky.INVALID_IP[jazyky.ActualLanguage], jazyky.ERROR[jazyky.ActualLanguage], MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return 1;
             }
             StationUrlBox.BackColor = System.Drawing.SystemColors.Window;
@@ -360,7 +360,7 @@ namespace LARA_Configurator
                 if ((StationPortBox.Text == "") || (Convert.ToUInt16(StationPortBox.Text) < 1) || (Convert.ToUInt16(StationPortBox.Text) > 65535))
                 {
                     StationPortBox.BackColor = Color.LightCoral;
-                    MessageBox.Show(jazyky.INVALID_PORT_NUMBER[(int)jazyky.ActualLanguage], jazyky.ERROR[(int)jazyky.ActualLanguage], MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show(jazyky.INVALID_PORT_NUMBER[jazyky.ActualLanguage], jazyky.ERROR[jazyky.ActualLanguage], MessageBoxButtons.OK, MessageBoxIcon.Error);
 
                     return 1;
                 }
@@ -369,7 +369,7 @@ namespace LARA_Configurator
             catch
             {
                 StationPortBox.BackColor = System.Drawing.SystemColors.Window;
-                MessageBox.Show(jazyky.INVALID_PORT_FORMAT[(int)jazyky.ActualLanguage], jazyky.ERROR[(int)jazyky.ActualLanguage], MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(jazyky.INVALID_PORT_FORMAT[jazyky.ActualLanguage], jazyky.ERROR[jazyky.ActualLanguage], MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return 1;
             }
                 
@@ -383,12 +383,12 @@ namespace LARA_Configurator
 
         public string FillText(ushort pozice)
         {
-            return Jazyky[(int)jazyky.ActualLanguage, (int)pozice];
+            return Jazyky[jazyky.ActualLanguage, pozice];
         }
 
         private void StationsCountDraw()
         {
-            StationsCountLabel.Text = jazyky.NUMBER_OF_STATIONS[(int)jazyky.ActualLanguage] + STATIONS.Count + " z " + MAX_STATIONS;
+            StationsCountLabel.Text = jazyky.NUMBER_OF_STATIONS[jazyky.ActualLanguage] + STATIONS.Count + " z " + MAX_STATIONS;
         }
 
         private void StationsAdd()
@@ -443,7 +443,7 @@ namespace LARA_Configurator
 
                     for (i = 0; i < temp.Length; i++)
                     {
-                        STATIONS.FileName[STATIONS.Count - 1, i] = (char)temp[i];
+                        STATIONS.FileName[STATIONS.Count - 1, i] = temp[i];
                     }
 
                     StationsLoad2Box(-1);
@@ -452,13 +452,13 @@ namespace LARA_Configurator
                 catch
                 {
                     STATIONS.Count--;
-                    MessageBox.Show(jazyky.ERROR_WHEN[(int)jazyky.ActualLanguage], jazyky.ERROR [(int)jazyky.ActualLanguage], MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show(jazyky.ERROR_WHEN[jazyky.ActualLanguage], jazyky.ERROR[jazyky.ActualLanguage], MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
             else
             {
                 STATIONS.Count--;
-                MessageBox.Show(jazyky.STATION_LIST_IS_FULL[(int)jazyky.ActualLanguage], jazyky.WARNING[(int)jazyky.ActualLanguage], MessageBoxButtons.OK, MessageBoxIcon.Information);
+                MessageBox.Show(jazyky.STATION_LIST_IS_FULL[jazyky.ActualLanguage], jazyky.WARNING[jazyky.ActualLanguage], MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
         }
 

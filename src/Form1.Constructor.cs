@@ -21,7 +21,7 @@ namespace LARA_Configurator
             // Each row is one language and each column is the text index used by FillText. Column
             // 0 is the language's own name. A rectangular initializer rejects rows of different
             // length, so a new text must go into every row at the same position.
-            string[,] JazykyPolePole = {
+            Jazyky = new string[,] {
 			//		English
 					{"English",			//0
 					"Administrator login",			//1
@@ -217,11 +217,8 @@ namespace LARA_Configurator
 					"Upozornění",		//94
 			}			
 			};
-			Jazyky = JazykyPolePole;
-			byte[] XOR_mask_FW_tmp = new byte[1024];
-			XOR_mask_FW = XOR_mask_FW_tmp;
-			byte[] XOR_mask_tmp = new byte[1024];
-			XOR_mask = XOR_mask_tmp;
+			XOR_mask_FW = new byte[1024];
+			XOR_mask = new byte[1024];
 			// Room for at most 100 entries.
 			LaraDevices = new BroadCastTest_Str[100];
 			P_IP = new byte[4];
@@ -254,16 +251,14 @@ namespace LARA_Configurator
                 for (i=0;i<13;i++) bufferName[i] = (byte)STATIONS.StatName[StationList.SelectedIndex, i];
                 // Windows-1250 is the code page that holds the Czech letters stored in the names.
                 Encoding win1250 = Encoding.GetEncoding("windows-1250");	       
-                string decodedString = win1250.GetString(bufferName);
-                StationNameBox.Text = decodedString;
+                StationNameBox.Text = win1250.GetString(bufferName);
                 // The four address bytes are shown in dotted form, e.g. 192.168.1.10.
                 StationUrlBox.Text = STATIONS.IP[StationList.SelectedIndex, 0].ToString() + "." + STATIONS.IP[StationList.SelectedIndex, 1].ToString() + "." + STATIONS.IP[StationList.SelectedIndex, 2].ToString() + "." + STATIONS.IP[StationList.SelectedIndex, 3].ToString();
                 StationPortBox.Text = STATIONS.Port[StationList.SelectedIndex].ToString();
                 // The file name is copied as all 21 characters, so any trailing '\0' stays in the
                 // text box string.
                 for (i = 0; i < 21; i++) bufFile[i] = STATIONS.FileName[StationList.SelectedIndex, i];
-                String FileNameStr = new string(bufFile);
-                StationFileBox.Text = FileNameStr;
+                StationFileBox.Text = new string(bufFile);
             }
         }
 		public void ELAN_Connected()

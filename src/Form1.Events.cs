@@ -393,13 +393,11 @@ namespace LARA_Configurator
 				char[] TempArr = new char[13];
 				char[] TempArr2 = new char[21];
 				for (i = 0; i < 13; i++) TempArr[i] = STATIONS.StatName[StationList.SelectedIndex, i];
-				string TempName = new string(TempArr);
-				StationNameBox.Text = TempName;
+				StationNameBox.Text = new string(TempArr);
 				StationUrlBox.Text = STATIONS.IP[StationList.SelectedIndex, 0].ToString() + "." + STATIONS.IP[StationList.SelectedIndex, 1].ToString() + "." + STATIONS.IP[StationList.SelectedIndex, 2].ToString() + "." + STATIONS.IP[StationList.SelectedIndex, 3].ToString();
 				StationPortBox.Text = STATIONS.Port[StationList.SelectedIndex].ToString();
 				for (i = 0; i < 21; i++) TempArr2[i] = STATIONS.FileName[StationList.SelectedIndex, i];
-				string TempName2 = new string(TempArr2);
-				StationFileBox.Text = TempName2;
+				StationFileBox.Text = new string(TempArr2);
 			}
 
 

@@ -296,10 +296,9 @@ namespace LARA_Configurator
                     port = url.Substring(indexport + 1);
                     indexadresar = port.IndexOf("/");
                     port = port.Remove(indexadresar);
-                    String args = url;
                     // Splitting on '/' must give two or three parts. That allows at most one
                     // directory level in the file part, and any other count is rejected.
-                    String[] adresa = args.Split('/');
+                    String[] adresa = url.Split('/');
 
                     if (adresa.Length == 2)
                     {
@@ -311,7 +310,6 @@ namespace LARA_Configurator
                             // A host name can resolve to several addresses. Only the first one is
                             // used.
                             IPAddress hostadd = Dns.GetHostAddresses(ip)[0];
-                            hostadd.GetAddressBytes();
                             StationUrlBox.Text = hostadd.ToString();
                             StationFileBox.Text = adresa[1];
                         }
@@ -327,7 +325,6 @@ namespace LARA_Configurator
                         {
                             String ip = adresa[0].Remove(indexport);//upraví adresu na IP
                             IPAddress hostadd = Dns.GetHostAddresses(ip)[0];
-                            hostadd.GetAddressBytes();
                             StationUrlBox.Text = hostadd.ToString();
                             StationFileBox.Text = adresa[1] + "/" + adresa[2];
                         }
@@ -352,7 +349,6 @@ namespace LARA_Configurator
                     try
                     {
                         IPAddress hostadd = Dns.GetHostAddresses(adresa)[0];
-                        hostadd.GetAddressBytes();
                         StationUrlBox.Text = hostadd.ToString();
                         StationFileBox.Text = "";
                     }
@@ -364,7 +360,7 @@ namespace LARA_Configurator
                 }
 
                 // The port must parse as an integer and must not exceed 65535.
-                try { int cislo = int.Parse(port); }
+                try { int.Parse(port); }
                 catch { nerozpoznano(); return; }
 
                 if (int.Parse(port) > 65535) { nerozpoznano(); return; }
@@ -378,7 +374,6 @@ namespace LARA_Configurator
                     {
                         String ip = url;
                         IPAddress hostadd = Dns.GetHostAddresses(ip)[0];
-                        hostadd.GetAddressBytes();
                         StationUrlBox.Text = hostadd.ToString();
                         StationFileBox.Text = "";
                         StationPortBox.Text = "80";
@@ -391,8 +386,7 @@ namespace LARA_Configurator
                 }
                 else
                 {
-                    String args = url;
-                    String[] adresa = args.Split('/');
+                    String[] adresa = url.Split('/');
 
                     if (adresa.Length == 2)
                     {
@@ -400,7 +394,6 @@ namespace LARA_Configurator
                         {
                             String ip = adresa[0];
                             IPAddress hostadd = Dns.GetHostAddresses(ip)[0];
-                            hostadd.GetAddressBytes();
                             StationUrlBox.Text = hostadd.ToString();
                             StationPortBox.Text = "80";
                             StationFileBox.Text = adresa[1];
@@ -417,7 +410,6 @@ namespace LARA_Configurator
                         {
                             String ip = adresa[0];
                             IPAddress hostadd = Dns.GetHostAddresses(ip)[0];
-                            hostadd.GetAddressBytes();
                             StationUrlBox.Text = hostadd.ToString();
                             StationPortBox.Text = "80";
                             StationFileBox.Text = adresa[1] + "/" + adresa[2];
@@ -567,7 +559,7 @@ namespace LARA_Configurator
                 client_ref.BeginReceive(new AsyncCallback(recv), null);
 
             }
-            catch (Exception r)
+            catch (Exception)
             {
             }
         }
@@ -578,8 +570,7 @@ namespace LARA_Configurator
         public void StartUDPReceive()
         {
 
-            UdpClient client = new UdpClient();
-            client_ref = client;
+            client_ref = new UdpClient();
             byte[] pom = new byte[2];
             pom[0] = 0xFF;
             pom[1] = 0xFF;
@@ -587,7 +578,7 @@ namespace LARA_Configurator
             client_ref.Send(pom, pom.Length, new IPEndPoint(IPAddress.Parse(Properties.Settings.Default.SearchAddress), 61695));
             try
             {
-                client.BeginReceive(new AsyncCallback(recv), null);
+                client_ref.BeginReceive(new AsyncCallback(recv), null);
             }
             catch (Exception e)
             {
@@ -710,7 +701,6 @@ namespace LARA_Configurator
                 string name_s = Encoding.GetEncoding("windows-1250").GetString(name).Trim(' ', '\0').Replace(';', '_');
 
 
-                j = 0;
                 // File names live in 21-slot rows and are handled the same way as names.
                 for (j = 0; j < 21; j++)
                 {
@@ -737,7 +727,7 @@ namespace LARA_Configurator
                 // closed before the writer reopens the file by name.
                 if ((myStream = saveFileDialog1.OpenFile()) != null)
                 {
-                    String file_name = saveFileDialog1.FileName.ToString();
+                    String file_name = saveFileDialog1.FileName;
                     myStream.Close();
                     try
                     {

@@ -119,7 +119,6 @@ namespace LARA_Configurator
         public Byte ProcessACK_LOAD3(Byte[] sdata, Intercom_Str Intercom)
         {
             UInt16 i; // aktualni cislo stanice 
-            UInt16 j;
             UInt16 LenStat;
 
             //UAck 
@@ -199,64 +198,56 @@ namespace LARA_Configurator
                 // characters in the text box rather than being trimmed.
                 tbuf01[i] = (byte)Intercom.Name[0, i];
             }
-            string output01 = System.Text.Encoding.GetEncoding("windows-1250").GetString(tbuf01);
-            UserName01.Text = output01;
+            UserName01.Text = System.Text.Encoding.GetEncoding("windows-1250").GetString(tbuf01);
 
             for (int i = 0; i < 13; i++)
             {
                 tbuf01[i] = (byte)Intercom.Name[1, i];
             }
 
-            string output02 = System.Text.Encoding.GetEncoding("windows-1250").GetString(tbuf01);
-            UserName02.Text = output02;
+            UserName02.Text = System.Text.Encoding.GetEncoding("windows-1250").GetString(tbuf01);
 
             for (int i = 0; i < 13; i++)
             {
                 tbuf01[i] = (byte)Intercom.Name[2, i];
             }
 
-            string output03 = System.Text.Encoding.GetEncoding("windows-1250").GetString(tbuf01);
-            UserName03.Text = output03;
+            UserName03.Text = System.Text.Encoding.GetEncoding("windows-1250").GetString(tbuf01);
 
             for (int i = 0; i < 13; i++)
             {
                 tbuf01[i] = (byte)Intercom.Name[3, i];
             }
 
-            string output04 = System.Text.Encoding.GetEncoding("windows-1250").GetString(tbuf01);
-            UserName04.Text = output04;
+            UserName04.Text = System.Text.Encoding.GetEncoding("windows-1250").GetString(tbuf01);
 
             for (int i = 0; i < 13; i++)
             {
                 tbuf01[i] = (byte)Intercom.Name[4, i];
             }
 
-            string output05 = System.Text.Encoding.GetEncoding("windows-1250").GetString(tbuf01);
-            UserName05.Text = output05;
+            UserName05.Text = System.Text.Encoding.GetEncoding("windows-1250").GetString(tbuf01);
 
             for (int i = 0; i < 13; i++)
             {
                 tbuf01[i] = (byte)Intercom.Name[5, i];
             }
 
-            string output06 = System.Text.Encoding.GetEncoding("windows-1250").GetString(tbuf01);
-            UserName06.Text = output06;
+            UserName06.Text = System.Text.Encoding.GetEncoding("windows-1250").GetString(tbuf01);
 
             for (int i = 0; i < 13; i++)
             {
                 tbuf01[i] = (byte)Intercom.Name[6, i];
             }
 
-            string output07 = System.Text.Encoding.GetEncoding("windows-1250").GetString(tbuf01);
-            UserName07.Text = output07;
+            UserName07.Text = System.Text.Encoding.GetEncoding("windows-1250").GetString(tbuf01);
 
             for (int i = 0; i < 13; i++)
             {
                 tbuf01[i] = (byte)Intercom.Name[7, i];
             }
 
-            string output08 = System.Text.Encoding.GetEncoding("windows-1250").GetString(tbuf01);
-            UserName08.Text = output08;
+            UserName08.Text = System.Text.Encoding.GetEncoding("windows-1250").GetString(tbuf01);
 
 
             if (IsBitSet(Intercom.Status[0], 0)==true)
@@ -416,15 +407,13 @@ namespace LARA_Configurator
         /// </summary>
         public void FillSettings(Nastaveni_Str Nastaveni)
         {
-            String str2 = new string(Nastaveni.login_adm);
-            login_adm_set_textbox.Text = str2;
+            login_adm_set_textbox.Text = new string(Nastaveni.login_adm);
 
             String str3 = new string(Nastaveni.password_adm);
             password_adm_set_textbox.Text = str3;
             password_adm_conf_set_textbox.Text = str3;
 
-            String str4 = new string(Nastaveni.login);
-            login_set_textbox.Text = str4;
+            login_set_textbox.Text = new string(Nastaveni.login);
 
 
             string str5 = new string(Nastaveni.password);
@@ -446,8 +435,7 @@ namespace LARA_Configurator
             {
                 tbuf01[i] = (byte)Nastaveni.audio_zone_name[i];
             }
-            string output01 = System.Text.Encoding.GetEncoding("windows-1250").GetString(tbuf01);
-            zone_name_box.Text = output01;
+            zone_name_box.Text = System.Text.Encoding.GetEncoding("windows-1250").GetString(tbuf01);
 
             // UTC is stored in half-hour units. For example, 11 means +05:30 and -21 means -10:30.
             // A value not listed here leaves the previous selection in pasmo unchanged.
@@ -583,7 +571,6 @@ namespace LARA_Configurator
             
             Status.Text = FillText(TextsID.Connecting_TEXT);
 
-            byte[] sdata;                                                                                   //data pro odesilani
             byte[] rdata;                                                                                   //data pro prijeti
             byte[] buffer = new byte[202];
 

@@ -202,7 +202,6 @@ namespace LARA_Configurator
 			int odpoved2 = 0;
 			int odpoved3 = 0;
 			int odpoved4 = 0;
-			int odpoved5 = 0;
 
 			DialogResult dlgResult = MessageBox.Show(FillText(85), FillText(86), MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
 			if (dlgResult == DialogResult.Yes)

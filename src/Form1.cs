@@ -277,12 +277,9 @@ namespace LARA_Configurator
 
         private void DECODE_file(byte[] data, int datalen)
         {        
-            int a;
             int pos;
 
-            a = (data[datalen - 2] << 8) | (data[datalen - 1]);
-
-            pos = a;
+            pos = (data[datalen - 2] << 8) | (data[datalen - 1]);
             
 
             for (int i = 0; i < (datalen - 2);i++ )
@@ -297,12 +294,9 @@ namespace LARA_Configurator
 
         private void DECODE(byte[] data, int datalen)
         {
-            int a;
             int pos;
 
-            a = (data[datalen - 2] << 8) | (data[datalen - 1]);
-
-            pos = a;
+            pos = (data[datalen - 2] << 8) | (data[datalen - 1]);
 
             for (int i = 0; i < (datalen - 2); i++)
             {
@@ -394,7 +388,6 @@ namespace LARA_Configurator
         private void StationsAdd()
         {
             char[] temp;
-            temp = new char[MAX_LEN_STAT_NAME + 1];
             byte[] tempname;
 
 
@@ -422,9 +415,7 @@ namespace LARA_Configurator
                     }
 
 
-                    string IP = StationUrlBox.Text;
-                    string[] IParray;
-                    IParray = IP.Split('.');
+                    string[] IParray = StationUrlBox.Text.Split('.');
 
                     for (i = 0; i < 4; i++)
                     {

@@ -34,23 +34,22 @@ namespace LARA_Configurator
             if (!IsValidIP(UserIP08.Text)) { Nastaveni_tab.SelectedIndex = 3; Users_tab.SelectedIndex = 7; MessageBox.Show(jazyky.INVALID_IP[jazyky.ActualLanguage], jazyky.ERROR[jazyky.ActualLanguage], MessageBoxButtons.OK, MessageBoxIcon.Hand); UserIP08.BackColor = Color.LightCoral; return 1; }
             else UserIP08.BackColor = SystemColors.Window;
 
-            // Text that is empty or only whitespace is rejected. The plain empty-string test is
-            // already covered by IsNullOrWhiteSpace.
-            if (UserName01.Text == "" || string.IsNullOrWhiteSpace(UserName01.Text)) { Nastaveni_tab.SelectedIndex = 3; Users_tab.SelectedIndex = 0; MessageBox.Show(jazyky.NO_NAME[jazyky.ActualLanguage], jazyky.ERROR[jazyky.ActualLanguage], MessageBoxButtons.OK, MessageBoxIcon.Hand); UserName01.BackColor = Color.LightCoral; return 1; }
+            // Text that is empty or only whitespace is rejected.
+            if (string.IsNullOrWhiteSpace(UserName01.Text)) { Nastaveni_tab.SelectedIndex = 3; Users_tab.SelectedIndex = 0; MessageBox.Show(jazyky.NO_NAME[jazyky.ActualLanguage], jazyky.ERROR[jazyky.ActualLanguage], MessageBoxButtons.OK, MessageBoxIcon.Hand); UserName01.BackColor = Color.LightCoral; return 1; }
             else UserName01.BackColor = SystemColors.Window;
-            if (UserName02.Text == "" || string.IsNullOrWhiteSpace(UserName02.Text)) { Nastaveni_tab.SelectedIndex = 3; Users_tab.SelectedIndex = 1; MessageBox.Show(jazyky.NO_NAME[jazyky.ActualLanguage], jazyky.ERROR[jazyky.ActualLanguage], MessageBoxButtons.OK, MessageBoxIcon.Hand); UserName02.BackColor = Color.LightCoral; return 1; }
+            if (string.IsNullOrWhiteSpace(UserName02.Text)) { Nastaveni_tab.SelectedIndex = 3; Users_tab.SelectedIndex = 1; MessageBox.Show(jazyky.NO_NAME[jazyky.ActualLanguage], jazyky.ERROR[jazyky.ActualLanguage], MessageBoxButtons.OK, MessageBoxIcon.Hand); UserName02.BackColor = Color.LightCoral; return 1; }
             else UserName02.BackColor = SystemColors.Window;
-            if (UserName03.Text == "" || string.IsNullOrWhiteSpace(UserName03.Text)) { Users_tab.SelectedIndex = 2; Nastaveni_tab.SelectedIndex = 3; MessageBox.Show(jazyky.NO_NAME[jazyky.ActualLanguage], jazyky.ERROR[jazyky.ActualLanguage], MessageBoxButtons.OK, MessageBoxIcon.Hand); UserName03.BackColor = Color.LightCoral; return 1; }
+            if (string.IsNullOrWhiteSpace(UserName03.Text)) { Users_tab.SelectedIndex = 2; Nastaveni_tab.SelectedIndex = 3; MessageBox.Show(jazyky.NO_NAME[jazyky.ActualLanguage], jazyky.ERROR[jazyky.ActualLanguage], MessageBoxButtons.OK, MessageBoxIcon.Hand); UserName03.BackColor = Color.LightCoral; return 1; }
             else UserName03.BackColor = SystemColors.Window;
-            if (UserName04.Text == "" || string.IsNullOrWhiteSpace(UserName04.Text)) { Users_tab.SelectedIndex = 3; Nastaveni_tab.SelectedIndex = 3; MessageBox.Show(jazyky.NO_NAME[jazyky.ActualLanguage], jazyky.ERROR[jazyky.ActualLanguage], MessageBoxButtons.OK, MessageBoxIcon.Hand); UserName04.BackColor = Color.LightCoral; return 1; }
+            if (string.IsNullOrWhiteSpace(UserName04.Text)) { Users_tab.SelectedIndex = 3; Nastaveni_tab.SelectedIndex = 3; MessageBox.Show(jazyky.NO_NAME[jazyky.ActualLanguage], jazyky.ERROR[jazyky.ActualLanguage], MessageBoxButtons.OK, MessageBoxIcon.Hand); UserName04.BackColor = Color.LightCoral; return 1; }
             else UserName04.BackColor = SystemColors.Window;
-            if (UserName05.Text == "" || string.IsNullOrWhiteSpace(UserName05.Text)) { Nastaveni_tab.SelectedIndex = 3; Users_tab.SelectedIndex = 4; MessageBox.Show(jazyky.NO_NAME[jazyky.ActualLanguage], jazyky.ERROR[jazyky.ActualLanguage], MessageBoxButtons.OK, MessageBoxIcon.Hand); UserName05.BackColor = Color.LightCoral; return 1; }
+            if (string.IsNullOrWhiteSpace(UserName05.Text)) { Nastaveni_tab.SelectedIndex = 3; Users_tab.SelectedIndex = 4; MessageBox.Show(jazyky.NO_NAME[jazyky.ActualLanguage], jazyky.ERROR[jazyky.ActualLanguage], MessageBoxButtons.OK, MessageBoxIcon.Hand); UserName05.BackColor = Color.LightCoral; return 1; }
             else UserName05.BackColor = SystemColors.Window;
-            if (UserName06.Text == "" || string.IsNullOrWhiteSpace(UserName06.Text)) { Nastaveni_tab.SelectedIndex = 3; Users_tab.SelectedIndex = 5; MessageBox.Show(jazyky.NO_NAME[jazyky.ActualLanguage], jazyky.ERROR[jazyky.ActualLanguage], MessageBoxButtons.OK, MessageBoxIcon.Hand); UserName06.BackColor = Color.LightCoral; return 1; }
+            if (string.IsNullOrWhiteSpace(UserName06.Text)) { Nastaveni_tab.SelectedIndex = 3; Users_tab.SelectedIndex = 5; MessageBox.Show(jazyky.NO_NAME[jazyky.ActualLanguage], jazyky.ERROR[jazyky.ActualLanguage], MessageBoxButtons.OK, MessageBoxIcon.Hand); UserName06.BackColor = Color.LightCoral; return 1; }
             else UserName06.BackColor = SystemColors.Window;
-            if (UserName07.Text == "" || string.IsNullOrWhiteSpace(UserName07.Text)) { Nastaveni_tab.SelectedIndex = 3; Users_tab.SelectedIndex = 6; MessageBox.Show(jazyky.NO_NAME[jazyky.ActualLanguage], jazyky.ERROR[jazyky.ActualLanguage], MessageBoxButtons.OK, MessageBoxIcon.Hand); UserName07.BackColor = Color.LightCoral; return 1; }
+            if (string.IsNullOrWhiteSpace(UserName07.Text)) { Nastaveni_tab.SelectedIndex = 3; Users_tab.SelectedIndex = 6; MessageBox.Show(jazyky.NO_NAME[jazyky.ActualLanguage], jazyky.ERROR[jazyky.ActualLanguage], MessageBoxButtons.OK, MessageBoxIcon.Hand); UserName07.BackColor = Color.LightCoral; return 1; }
             else UserName07.BackColor = SystemColors.Window;
-            if (UserName08.Text == "" || string.IsNullOrWhiteSpace(UserName08.Text)) { Nastaveni_tab.SelectedIndex = 3; Users_tab.SelectedIndex = 7; MessageBox.Show(jazyky.NO_NAME[jazyky.ActualLanguage], jazyky.ERROR[jazyky.ActualLanguage], MessageBoxButtons.OK, MessageBoxIcon.Hand); UserName08.BackColor = Color.LightCoral; return 1; }
+            if (string.IsNullOrWhiteSpace(UserName08.Text)) { Nastaveni_tab.SelectedIndex = 3; Users_tab.SelectedIndex = 7; MessageBox.Show(jazyky.NO_NAME[jazyky.ActualLanguage], jazyky.ERROR[jazyky.ActualLanguage], MessageBoxButtons.OK, MessageBoxIcon.Hand); UserName08.BackColor = Color.LightCoral; return 1; }
             else UserName08.BackColor = SystemColors.Window;
 
 

@@ -2,7 +2,6 @@ namespace LARA_Configurator
 {
     public partial class Form1 : System.Windows.Forms.Form
     {
-        // Methods
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();

@@ -9,7 +9,6 @@ namespace LARA_Configurator
 {
 	public partial class Form1 : Form
 	{
-		#region Methods
 
 		private void Form1_Load(object sender, EventArgs e)
 		{
@@ -533,7 +532,6 @@ namespace LARA_Configurator
 
 
 
-		#endregion
 
 	}
 }

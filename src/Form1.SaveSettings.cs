@@ -7,7 +7,6 @@ namespace LARA_Configurator
 {
 	public partial class Form1 : Form
 	{
-		#region Methods
 
 		/// <summary>
 		/// Sends the 166-byte save-settings request (type 17) over TCP and waits for one reply.
@@ -280,20 +279,6 @@ namespace LARA_Configurator
 			}
 
 		}
-
-		#endregion Buttons
-
-
-
-
-
-
-
-
-
-
-
-
 
 	}
 }

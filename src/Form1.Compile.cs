@@ -172,7 +172,7 @@ namespace LARA_Configurator
             // Clears bits 1 to 7 of every Status byte before the fields are ORed in, and bit 0
             // keeps its previous value. Without this clearing, an option switched off in the form
             // would stay set from earlier data.
-            for (byte i = 0; i < 8; i++)
+            for (byte i = 0; i < MAX_USERS; i++)
             {
                 INTERCOM.Status[i] = (byte)(ZeroBit(INTERCOM.Status[i], 1));
                 INTERCOM.Status[i] = (byte)(ZeroBit(INTERCOM.Status[i], 2));

@@ -787,7 +787,7 @@ namespace LARA_Configurator
                     }
                     // A name has at most 12 characters, so with 13 slots at least one trailing NUL
                     // remains.
-                    if (s[1].Length > 12)
+                    if (s[1].Length > MAX_LEN_STAT_NAME)
                     {
                         file.Close();
                         return 0;

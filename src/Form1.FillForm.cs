@@ -131,7 +131,7 @@ namespace LARA_Configurator
 
 
                     LenStat = 18; // delka stanice
-                    for (i = 0; i < 8; i++)
+                    for (i = 0; i < MAX_USERS; i++)
                     {
                         for (j1 = 0; j1 < MAX_LEN_STAT_NAME + 1; j1++)
                         {
@@ -624,7 +624,7 @@ namespace LARA_Configurator
             // at 45 + 18 * i, and its IP is at 58 and its status at 62. For example, the last
             // record ends at 62 + 18 * 7 = 188, inside the 202-byte buffer.
             LenStat = 18; // delka zaznamu
-            for (i = 0; i < 8; i++)
+            for (i = 0; i < MAX_USERS; i++)
             {
                 for (j = 0; j < MAX_LEN_STAT_NAME + 1; j++)
                 {

@@ -41,9 +41,9 @@ namespace LARA_Configurator
         /// </summary>
         public class Intercom_Str
         {
-            public char[,] Name = new char[8, 13];
-            public byte[,] IP = new byte[8, 4];
-            public byte[] Status = new byte[8];
+            public char[,] Name = new char[MAX_USERS, 13];
+            public byte[,] IP = new byte[MAX_USERS, 4];
+            public byte[] Status = new byte[MAX_USERS];
         }
 
 
@@ -66,11 +66,11 @@ namespace LARA_Configurator
         {
             public UInt16 CRC;
             public UInt16 Count;
-            public char[,] StatName = new char[40, 13];
-            public char[,] FileName = new char[40, 21];
-            public byte[,] IP = new byte[40, 4];
-            public UInt16[] Port = new UInt16[40];
-            public byte[] Status = new byte[40];
+            public char[,] StatName = new char[MAX_STATIONS, 13];
+            public char[,] FileName = new char[MAX_STATIONS, 21];
+            public byte[,] IP = new byte[MAX_STATIONS, 4];
+            public UInt16[] Port = new UInt16[MAX_STATIONS];
+            public byte[] Status = new byte[MAX_STATIONS];
         }
 
         public class AktualizaceFW_Str

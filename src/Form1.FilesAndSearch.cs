@@ -292,9 +292,7 @@ namespace LARA_Configurator
 
                 if (url.IndexOf("/") != -1)//rozpozna i adresář
                 {
-                    int indexadresar = url.IndexOf("/");
-                    port = url.Substring(indexport + 1);
-                    indexadresar = port.IndexOf("/");
+                    int indexadresar = port.IndexOf("/");
                     port = port.Remove(indexadresar);
                     // Splitting on '/' must give two or three parts. That allows at most one
                     // directory level in the file part, and any other count is rejected.
@@ -344,8 +342,7 @@ namespace LARA_Configurator
                 else//nerozpoznal adresář
                 {
                     //převedení na IP adresu
-                    String adresa = url;
-                    adresa = adresa.Remove(indexport);
+                    String adresa = url.Remove(indexport);
                     try
                     {
                         IPAddress hostadd = Dns.GetHostAddresses(adresa)[0];
@@ -372,8 +369,7 @@ namespace LARA_Configurator
                 {
                     try
                     {
-                        String ip = url;
-                        IPAddress hostadd = Dns.GetHostAddresses(ip)[0];
+                        IPAddress hostadd = Dns.GetHostAddresses(url)[0];
                         StationUrlBox.Text = hostadd.ToString();
                         StationFileBox.Text = "";
                         StationPortBox.Text = "80";
@@ -392,8 +388,7 @@ namespace LARA_Configurator
                     {
                         try
                         {
-                            String ip = adresa[0];
-                            IPAddress hostadd = Dns.GetHostAddresses(ip)[0];
+                            IPAddress hostadd = Dns.GetHostAddresses(adresa[0])[0];
                             StationUrlBox.Text = hostadd.ToString();
                             StationPortBox.Text = "80";
                             StationFileBox.Text = adresa[1];
@@ -408,8 +403,7 @@ namespace LARA_Configurator
                     {
                         try
                         {
-                            String ip = adresa[0];
-                            IPAddress hostadd = Dns.GetHostAddresses(ip)[0];
+                            IPAddress hostadd = Dns.GetHostAddresses(adresa[0])[0];
                             StationUrlBox.Text = hostadd.ToString();
                             StationPortBox.Text = "80";
                             StationFileBox.Text = adresa[1] + "/" + adresa[2];
